@@ -248,7 +248,7 @@ public class MatrixEingabe : MonoBehaviour {
         try {
             //versuche neu einzulesen
             if(this.eintragText[geradeDranAlt].text.Length > 0) {
-                Faktor fak = Faktor.tryParse(eintragText[geradeDranAlt].text);
+                Faktor.tryParse(eintragText[geradeDranAlt].text);
             }
         } catch(Exception) {
             eintrag[geradeDranAlt].image.sprite = rot;
