@@ -39,6 +39,7 @@ public class MatrixEingabe : MonoBehaviour {
     headlineVektorZweiten = "Gib deinen zweiten Vektor ein.",
     headlineVektorDritten = "Gib deinen dritten Vektor ein.",
     headlineStartverteilung = "Gib die Startverteilung ein.",
+    headlineZahlen = "Gib deine Zahlen ein, eine pro Zeile.",
     fehlerMeldungMatrix = "Fehler beim Einlesen. Überprüfe deine Matrix.",
     fehlerMeldungVektor = "Fehler beim Einlesen. Überprüfe deinen Vektor.",
     abbrechen = "abbrechen", fertig = "Fertig", entf = "entf", zeileHinzu = "Zeile hinzufügen", zeileWeg = "Zeile entfernen",
@@ -349,6 +350,7 @@ public class MatrixEingabe : MonoBehaviour {
         headlineVektorZweiten = "Type in your second vector";
         headlineVektorDritten = "Type in your third vector";
         headlineStartverteilung = "Type in the start distribution.";
+        headlineZahlen = "Type in your numbers, one per row.";
         fehlerMeldungMatrix = "Error during import. Check your matrix.";
         fehlerMeldungVektor = "Error during import. Check your vector.";
         abbrechen = "cancel"; fertig = "Finished"; zeileHinzu = "Add row"; zeileWeg = "Remove row";
