@@ -278,12 +278,11 @@ namespace UnityEngine
         public static float Dot(Vector3 a, Vector3 b) { return a.x * b.x + a.y * b.y + a.z * b.z; }
         public override bool Equals(object o) { return o is Vector3 v && this == v; }
         public override int GetHashCode() { return x.GetHashCode() ^ y.GetHashCode() ^ z.GetHashCode(); }
-        public override string ToString() { return "(" + x + ", " + y + ", " + z + ")"; }
     }
 
     public struct Rect
     {
-        public float width, height;
+        public float width;
     }
 
     public class Sprite : Object { }
@@ -295,7 +294,7 @@ namespace UnityEngine
     {
         public Vector2 sizeDelta;
         public Vector2 anchoredPosition;
-        public Rect rect { get { return new Rect { width = sizeDelta.x, height = sizeDelta.y }; } }
+        public Rect rect { get { return new Rect { width = sizeDelta.x }; } }
     }
 
     public enum SystemLanguage { English, German }
