@@ -29,6 +29,7 @@ public class Sitzung
     {
         zeile = zeile.Trim();
         var knopf = Aktive<Button>().FirstOrDefault(k => k.interactable && k.name == zeile);
+        var feld = Aktive<InputField>().FirstOrDefault(f => f.interactable);
         if (knopf != null)
         {
             knopf.onClick.Invoke();
@@ -37,9 +38,9 @@ public class Sitzung
         {
             FrameLoop.PressKey(KeyCode.Escape);
         }
-        else if (zeile.StartsWith(":") && Aktive<InputField>().Any(f => f.interactable))
+        else if (zeile.StartsWith(":") && feld != null)
         {
-            Aktive<InputField>().First(f => f.interactable).text = zeile.Substring(1);
+            feld.text = zeile.Substring(1);
         }
         else
         {
