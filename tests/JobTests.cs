@@ -49,6 +49,10 @@ public class JobTests
     public void Bewertung_OhneKommentar()
     {
         var app = App.Starte();
+        string erinnerung = app.Tippe("Analysis,6,bx2,bReady,Cancel");
+        Assert.Contains("headline: Gefällt dir diese App?", erinnerung);
+        Assert.Contains("cancel: später erinnern", erinnerung);
+        Assert.Contains("appnameText", app.Eingabe("cancel"));
         Assert.Contains("headline: Gefällt dir diese App?", app.Tippe("NichtVorhanden,set2"));
         Assert.Contains("headline: Vielen Dank!", app.Eingabe("abschicken"));
         Assert.Contains("appnameText", app.Eingabe("cancel"));
@@ -102,7 +106,6 @@ public class JobTests
         Assert.Contains("Hochpunkt bei\n(-1, f(-1)) = (-1, 2)", ergebnis);
         Assert.Contains("Tiefpunkt bei\n(1, f(1)) = (1, -2)", ergebnis);
         Assert.Equal("", app.Eingabe("Weiter"));
-        Assert.Contains("appnameText", app.Eingabe("Cancel"));
     }
 
     [Fact]

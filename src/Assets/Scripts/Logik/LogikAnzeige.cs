@@ -55,6 +55,7 @@ public class LogikAnzeige : MonoBehaviour {
 		Screen.orientation = ScreenOrientation.Portrait;
 		Bestellung.bestellstring = string.Empty;
 		can.ResetSammel();
+		Bestellung.showBewertung = true;
 		SceneManager.LoadScene(0);
 	}
 }
