@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using Xunit;
 
 public class FaktorTests
@@ -12,6 +13,27 @@ public class FaktorTests
         Assert.Equal(2.5, new Faktor("2,5").toDezimal());
         Assert.ThrowsAny<FormatException>(() => Faktor.tryParse("1-2"));
         Assert.ThrowsAny<FormatException>(() => Faktor.tryParse(""));
+    }
+
+    [Fact]
+    public void LiestUndZerlegtZahlenAuchImDeutschenZahlenformat()
+    {
+        var vorher = CultureInfo.CurrentCulture;
+        var deutsch = (CultureInfo)CultureInfo.InvariantCulture.Clone();
+        deutsch.NumberFormat.NumberDecimalSeparator = ",";
+        deutsch.NumberFormat.NumberGroupSeparator = ".";
+        CultureInfo.CurrentCulture = deutsch;
+        try
+        {
+            Assert.Equal(0.25, new Faktor("0,25").toDezimal());
+            var sammel = new Sammelobjekt();
+            sammel.faktoren[0] = new Faktor("0,25");
+            Assert.Contains("\\frac{25}{100}", BruchSolver.DezimalZuBruch(sammel).tafeltext[1]);
+        }
+        finally
+        {
+            CultureInfo.CurrentCulture = vorher;
+        }
     }
 
     [Fact]

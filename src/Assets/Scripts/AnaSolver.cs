@@ -50,7 +50,7 @@ public class AnaSolver : Solver
             }
             return Ausgabe;
         }
-        if (!P.koeff[0].gleichNull())
+        if (!P.koeff[0].gleichNull() && !(P.koeff[5].gleichNull() && P.koeff[3].gleichNull() && P.koeff[1].gleichNull()))
         {
             Ausgabe.tafeltext.Add("f(x) = " + P.printLatex());
             Ausgabe.lehrertext.Add(nicht_symmetrisch_koeff0);

@@ -339,6 +339,7 @@ public class AnalySolver : Solver
             //Stelle die Vektoren in GLS auf
             solver.lehrertext.Add(Schreibe_in_GLS_um);
             string tafeltext4 = "r \\cdot " + printVektor(richtVekG) + " - s \\cdot " + printVektor(richtVekH) + " = " + printVektor(r) + "\n\n";
+            ordneGleichungen(ref richtVekG, ref richtVekH, ref r);
             tafeltext4 += "r \\cdot " + richtVekG.x + " - s \\cdot " + richtVekH.x + " = " + r.x + "\n";
             tafeltext4 += "r \\cdot " + richtVekG.y + " - s \\cdot " + richtVekH.y + " = " + r.y + "\n";
             tafeltext4 += "r \\cdot " + richtVekG.z + " - s \\cdot " + richtVekH.z + " = " + r.z;
@@ -425,7 +426,7 @@ public class AnalySolver : Solver
             tafeltext8 += ("" + vorrechnen8 + " \\cdot " + richtVekG.z + " - " + vorrechnen7 + " \\cdot " + richtVekH.z) + " = " + vorrechnen9;
 
             bool inBezugD = true;
-            if (vorrechnen9 != r.z)
+            if (System.Math.Abs(vorrechnen9 - r.z) > 0.0001f)
             {
                 tafeltext8 += " \\not{=} " + r.z + "\n\\Rightarrow " + Das_GLS_hat_keine_Lsg;
                 inBezugD = false;
@@ -440,7 +441,7 @@ public class AnalySolver : Solver
             {
                 solver.lehrertext.Add(Setze_r_in_g_ein);
                 string tafeltext9 = Der_Schnittpunkt_ist + "\n";
-                tafeltext9 += printVektor(stützVekG) + " + " + vorrechnen8 + " \\cdot " + printVektor(richtVekG) + " = " + printVektor(vorrechnen8 * richtVekG + stützVekG);
+                tafeltext9 += printVektor(stützVekG) + " + " + vorrechnen8 + " \\cdot " + printVektor(sammel.p[1]) + " = " + printVektor(vorrechnen8 * sammel.p[1] + stützVekG);
                 solver.tafeltext.Add(tafeltext9);
             }
         }
@@ -467,6 +468,7 @@ public class AnalySolver : Solver
         //Setze auf in ein GLS
         solver.lehrertext.Add(Schreibe_in_GLS_um);
         string tafeltext2 = "r \\cdot " + printVektor(richtVekE1) + " + s \\cdot " + printVektor(richtVekE2) + " = " + printVektor(verschobenerPunkt) + "\n\n";
+        ordneGleichungen(ref richtVekE1, ref richtVekE2, ref verschobenerPunkt);
         tafeltext2 += "r \\cdot " + richtVekE1.x + " + s \\cdot " + richtVekE2.x + " = " + verschobenerPunkt.x + "\n";
         tafeltext2 += "r \\cdot " + richtVekE1.y + " + s \\cdot " + richtVekE2.y + " = " + verschobenerPunkt.y + "\n";
         tafeltext2 += "r \\cdot " + richtVekE1.z + " + s \\cdot " + richtVekE2.z + " = " + verschobenerPunkt.z;
@@ -549,7 +551,7 @@ public class AnalySolver : Solver
 
         tafeltext6 += ("" + vorrechnen8 + " \\cdot " + richtVekE1.z + " + " + vorrechnen7 + " \\cdot " + richtVekE2.z) + " = " + vorrechnen9;
 
-        if (vorrechnen9 != verschobenerPunkt.z)
+        if (System.Math.Abs(vorrechnen9 - verschobenerPunkt.z) > 0.0001f)
         {
             tafeltext6 += " \\not{=} " + verschobenerPunkt.z + "\n\\Rightarrow " + Das_GLS_hat_keine_Lsg2;
         }
@@ -801,6 +803,26 @@ public class AnalySolver : Solver
     {
         string text = "(\\matrix{" + p.x + "|" + p.y + "|" + p.z + "}) + " + name1 + " \\cdot (\\matrix{" + s.x + "|" + s.y + "|" + s.z + "}) + " + name2 + " \\cdot" + "(\\matrix{ " + t.x + " | " + t.y + " | " + t.z + "})";
         return text;
+    }
+
+    //Tauscht die Zeilen des GLS, bis sich die erste nach r und die zweite nach s auflösen lässt
+    private static void ordneGleichungen(ref Vector3 a, ref Vector3 b, ref Vector3 c)
+    {
+        for (int i = 0; i < 6 && (a.x == 0 || a.x * b.y == a.y * b.x); i++)
+        {
+            if (i % 2 == 0)
+            {
+                a = new Vector3(a.y, a.x, a.z);
+                b = new Vector3(b.y, b.x, b.z);
+                c = new Vector3(c.y, c.x, c.z);
+            }
+            else
+            {
+                a = new Vector3(a.x, a.z, a.y);
+                b = new Vector3(b.x, b.z, b.y);
+                c = new Vector3(c.x, c.z, c.y);
+            }
+        }
     }
 
     void Start()

@@ -33,6 +33,7 @@ public class DezimalSolver : Solver
 	public static string wir_sehen_ = "Wir sehen: ";
 	public static string also_rechnen_wir_ = "Also rechnen wir ";
 	public static string schriftliche_subtraktion_mehrere_nicht_moeglich = "Eine schriftliche Subtraktion ist nicht möglich, da das Ergebnis negativ ist.";
+	public static string schriftlich_mehrere_negativ_nicht_moeglich = "Eine schriftliche Rechnung ist nicht möglich, da eine der Zahlen negativ ist.";
 
 	public static string _mal_ = " mal ";
 	public static string _ist_ = " ist ";
@@ -239,12 +240,16 @@ public class DezimalSolver : Solver
 		string[] strings = new string[zahlen.Length];
 		string[][] split = new string[zahlen.Length][];
 		double solution = 0;
+		string aufgabe = "";
+		bool negativ = false;
 
 		DezimalSolver erg = new DezimalSolver ();
 
 		for (int i = 0; i < zahlen.Length; i++) {
 			zahlen [i] = System.Math.Abs ( sammel.faktoren [i].toDezimal());
-			solution += zahlen [i];
+			solution += sammel.faktoren [i].toDezimal ();
+			aufgabe += (i == 0 ? "" : " + ") + sammel.faktoren [i].toDezimal ();
+			negativ = negativ || sammel.faktoren [i].toDezimal () < 0;
 			strings [i] = "" + zahlen [i];
 			if (strings[i].Contains (".")) {
 				split [i] = strings [i].Split (new char[]{ '.' });
@@ -253,6 +258,11 @@ public class DezimalSolver : Solver
 				split [i] [0] = strings[i];
 				split [i] [1] = "";
 			}
+		}
+		if (negativ) {
+			erg.tafeltext.Add (aufgabe + " = " + solution);
+			erg.lehrertext.Add (schriftlich_mehrere_negativ_nicht_moeglich);
+			return erg;
 		}
 		int maximum = 0;
 		int maximum2 = 0;
@@ -584,11 +594,15 @@ public class DezimalSolver : Solver
 		string[] strings = new string[zahlen.Length];
 		string[][] split = new string[zahlen.Length][];
 		double solution = 0;
+		string aufgabe = "";
+		bool negativ = false;
 		DezimalSolver erg = new DezimalSolver ();
 
 		for (int i = 0; i < zahlen.Length; i++) {
 			zahlen [i] = System.Math.Abs ( sammel.faktoren [i].toDezimal());
-			solution += zahlen [i];
+			solution += sammel.faktoren [i].toDezimal ();
+			aufgabe += (i == 0 ? "" : " - ") + sammel.faktoren [i].toDezimal ();
+			negativ = negativ || sammel.faktoren [i].toDezimal () < 0;
 			strings [i] = "" + zahlen [i];
 			if (strings[i].Contains (".")) {
 				split [i] = strings [i].Split (new char[]{ '.' });
@@ -598,8 +612,13 @@ public class DezimalSolver : Solver
 				split [i] [1] = "";
 			}
 		}
-		solution -= zahlen [0];
-		solution = zahlen [0] - solution;
+		solution -= sammel.faktoren [0].toDezimal ();
+		solution = sammel.faktoren [0].toDezimal () - solution;
+		if (negativ) {
+			erg.tafeltext.Add (aufgabe + " = " + solution);
+			erg.lehrertext.Add (schriftlich_mehrere_negativ_nicht_moeglich);
+			return erg;
+		}
 		int maximum = 0;
 		int maximum2 = 0;
 		for (int i = 0; i < split.Length; i++) {
@@ -963,12 +982,6 @@ public class DezimalSolver : Solver
 		DezimalSolver erg = new DezimalSolver ();
 
 		Debug.Log (solution);
-		if (bDez > aDez) {
-			double tmp = aDez;
-			aDez = bDez;
-			bDez = tmp;
-		}
-
 		string faStr = "" + aDez;
 		string fbStr = ""+bDez;
 
@@ -984,12 +997,12 @@ public class DezimalSolver : Solver
 		if (bDez != (int)bDez) {
 			int places = 0;
 			for (int i = 1; i < fbStr.Length; i++) {
-				if (10 * i * bDez == (int)(10 * i * bDez)) {
+				if (System.Math.Pow (10, i) * bDez == (int)(System.Math.Pow (10, i) * bDez)) {
 					places = i;
 					break;
 				}
 			}
-			places *= 10;
+			places = (int)System.Math.Pow (10, places);
 			aDez *= places;
 			bDez *= places;
 
@@ -1024,7 +1037,7 @@ public class DezimalSolver : Solver
 		for (int i = 0; i < d1Str.Length; i++) {
 			actual += d1Str [i];
 			int akt = (int)double.Parse (actual);
-			if (akt < bDez) {
+			if (akt < bDez && i < d1Str.Length - 1 && !d1Str [i + 1].Equals ('.')) {
 				comments += d2Str + _passt_nicht_in_die_+actual+".\n";
 			}else{
 				subSolution = akt / (int)bDez;
@@ -1190,12 +1203,6 @@ public class DezimalSolver : Solver
 		double aDez = a.toDezimal ();
 		double bDez = b.toDezimal ();
 
-		if (bDez > aDez) {
-			double tmp = aDez;
-			aDez = bDez;
-			bDez = tmp;
-		}
-
 		string faStr = "" + aDez;
 		string fbStr = ""+bDez;
 
@@ -1211,12 +1218,12 @@ public class DezimalSolver : Solver
 		if (bDez != (int)bDez) {
 			int places = 0;
 			for (int i = 1; i < fbStr.Length; i++) {
-				if (10 * i * bDez == (int)(10 * i * bDez)) {
+				if (System.Math.Pow (10, i) * bDez == (int)(System.Math.Pow (10, i) * bDez)) {
 					places = i;
 					break;
 				}
 			}
-			places *= 10;
+			places = (int)System.Math.Pow (10, places);
 			aDez *= places;
 			bDez *= places;
 
@@ -1251,7 +1258,7 @@ public class DezimalSolver : Solver
 		for (int i = 0; i < d1Str.Length; i++) {
 			actual += d1Str [i];
 			int akt = (int)double.Parse (actual);
-			if (akt < bDez) {
+			if (akt < bDez && i < d1Str.Length - 1 && !d1Str [i + 1].Equals ('.')) {
 				comments += d2Str + _passt_nicht_in_die_+actual+".\n";
 			}else{
 				subSolution = akt / (int)bDez;
@@ -1324,8 +1331,8 @@ public class DezimalSolver : Solver
 			subSolution = sub;
 			rest = goodDividend - subSolution;
 		}
-		int solution1 = (int)aDez / (int)bDez;
-		int rest1 = (int)aDez % (int)bDez;
+		int solution1 = (int)vzAMerker / (int)vzBMerker;
+		int rest1 = (int)vzAMerker % (int)vzBMerker;
 		erg.tafeltext.Add(das_ergebnis_ist + "\n"+solution1+ _mit_Rest_ + rest1);
 		erg.lehrertext.Add (ergebnis_lesen);
 
@@ -1557,6 +1564,7 @@ public class DezimalSolver : Solver
 		wir_sehen_ = "we can see: ";
 		also_rechnen_wir_ = "So we calculate ";
 		schriftliche_subtraktion_mehrere_nicht_moeglich = "A multi-digit substraction is not possible because the result is negative.";
+		schriftlich_mehrere_negativ_nicht_moeglich = "A multi-digit calculation is not possible because one of the numbers is negative.";
 
 		_mal_ = " times ";
 		_ist_ = " is ";

@@ -41,12 +41,12 @@ public class Faktor
         s = s.Replace(',', '.');
         if (s.Contains("/"))
         {
-            zaehler = double.Parse(mySubstring(s, 0, s.IndexOf("/")));
-            nenner = double.Parse(mySubstring(s, s.IndexOf("/") + 1, s.Length));
+            zaehler = double.Parse(mySubstring(s, 0, s.IndexOf("/")), System.Globalization.CultureInfo.InvariantCulture);
+            nenner = double.Parse(mySubstring(s, s.IndexOf("/") + 1, s.Length), System.Globalization.CultureInfo.InvariantCulture);
         }
         else if (s.Length > 0)
         {
-            zaehler = double.Parse(s);
+            zaehler = double.Parse(s, System.Globalization.CultureInfo.InvariantCulture);
             nenner = 1;
         }
     }
@@ -59,12 +59,12 @@ public class Faktor
         s = s.Replace(',', '.');
         if (s.Contains("/"))
         {
-            zaehler = double.Parse(mySubstring(s, 0, s.IndexOf("/")));
-            nenner = double.Parse(mySubstring(s, s.IndexOf("/") + 1, s.Length));
+            zaehler = double.Parse(mySubstring(s, 0, s.IndexOf("/")), System.Globalization.CultureInfo.InvariantCulture);
+            nenner = double.Parse(mySubstring(s, s.IndexOf("/") + 1, s.Length), System.Globalization.CultureInfo.InvariantCulture);
         }
         else
         {
-            zaehler = double.Parse(s);
+            zaehler = double.Parse(s, System.Globalization.CultureInfo.InvariantCulture);
         }
 
     }
@@ -555,6 +555,13 @@ public class Faktor
 
     public void runden()
     {
+        if (this.zaehler < 0) // negative Zähler wie positive runden
+        {
+            this.zaehler = -this.zaehler;
+            runden();
+            this.zaehler = -this.zaehler;
+            return;
+        }
         double nachkommastellen = this.zaehler - (int)this.zaehler;
         nachkommastellen = nachkommastellen * 100000;
         if (nachkommastellen < 1)

@@ -33,11 +33,14 @@ public class LASolver
 
         bool zeilenGleich = true;
 
-        for (int i = 0; i < P[0].Length - 1; i++)
+        for (int j = 0; j < P.Length; j++)
         {
-            if (System.Math.Abs(P[0][i].toDezimal() - P[0][i + 1].toDezimal()) > 0.0001)
+            for (int i = 0; i < P[j].Length - 1; i++)
             {
-                zeilenGleich = false;
+                if (System.Math.Abs(P[j][i].toDezimal() - P[j][i + 1].toDezimal()) > 0.0001)
+                {
+                    zeilenGleich = false;
+                }
             }
         }
 

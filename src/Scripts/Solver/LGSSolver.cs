@@ -654,7 +654,7 @@ public class LGSSolver : Solver
             }
 
             ausgabe += endgleichung_1_y.printLatex()
-                + " \\cdot y = " + gleichung_.printLatex();
+                + " \\cdot y = " + z1.subReturn(endgleichung_1_x).printLatex();
 
             if (!endgleichung_1_y.gleichEins())
             {

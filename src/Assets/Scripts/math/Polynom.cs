@@ -476,7 +476,7 @@ public class Polynom {
 		double erg = auswertenAnDouble(x);
 
  		double check;
- 		while(erg != 0 && count < 10000)
+ 		while(Math.Round(erg, 9) != 0 && count < 10000)
  		{
  			count++;
  			check = abl.auswertenAnDouble(x);
@@ -501,7 +501,7 @@ public class Polynom {
 			x = this.koeff[start].toDezimal();
 			erg = auswertenAnDouble(x);
 
-	 		while(erg != 0 && count < 10000)
+	 		while(Math.Round(erg, 9) != 0 && count < 10000)
 	 		{
 	 			count++;
 	 			check = abl.auswertenAnDouble(x);

@@ -177,20 +177,20 @@ public class ZinsSolver : Solver {
     	int prozent = (int) sammel.faktoren[1].toDezimal();
 
     	string tafel1 = "Das Kapital nach einem Jahr beträgt " + wert + "€.\nDer Zinssatz beträgt " + prozent + "%.\nBerechne das Startkapital.";
-    	string lehrer1 = "Wir teilen den Zinssatz durch 100 und subtrahieren diese Zahl von 1 und multiplizieren das Ergebnis mit dem Kapital.";
+    	string lehrer1 = "Wir teilen den Zinssatz durch 100 und addieren 1 und teilen das Kapital durch diese Zahl.";
     	string tafel2 = "Der Startkapital war";
 
     	if(!Application.systemLanguage.ToString().Equals("German"))
     	{
     		tafel1 = "The capital after one year is " + wert + "$.\nThe interest rate is " + prozent + "%.\nCalculate the starting capital. ";
-    		lehrer1 = "We divide the interest rate by 100 and subtract this number from 1 and multiply the result by the capital.";
+    		lehrer1 = "We divide the interest rate by 100 and add 1 and divide the capital by this number.";
     		tafel2 = "The starting capital was";
     	}
 
     	ZinsSolver erg = new ZinsSolver();
 
-    	float ges = (1-prozent/100f);
-    	erg.tafeltext.Add(tafel1 + "\n\n" + tafel2 + "\n" + wert + " \\cdot (1 - \\frac{" + prozent + "}{100}) = " + wert + " \\cdot " + ges + " = " + wert*ges);
+    	float ges = (1+prozent/100f);
+    	erg.tafeltext.Add(tafel1 + "\n\n" + tafel2 + "\n" + wert + " : (1 + \\frac{" + prozent + "}{100}) = " + wert + " : " + ges + " = " + wert/ges);
     	erg.lehrertext.Add(lehrer1);
 
     	return erg;

@@ -67,9 +67,9 @@ public class BruchSolver : Solver
 		
 		BruchSolver this_ = new BruchSolver ();
 		
-		string z = "" + zahlAlsFloat;
+		string z = zahlAlsFloat.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		int index = z.IndexOf('.');
-		int anzahlHinterKomma = z.Length - index - 1;
+		int anzahlHinterKomma = index < 0 ? 0 : z.Length - index - 1;
 		
 		z = z.Replace(".", "");
 		
