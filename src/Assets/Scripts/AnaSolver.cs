@@ -92,14 +92,14 @@ public class AnaSolver : Solver
         Ausgabetext.tafeltext.Add("m = f^{\\ \\prime}(" + x.printLatex() + ") = " + m.printLatex());
         Ausgabetext.lehrertext.Add(der_Winkel_ist);
         double alpha = RadianToDegree(Math.Atan(m.toDezimal()));
-        int ganzespoop = (int)(alpha * 100);
-        float spoop = ganzespoop / (float)100.0;
-        Ausgabetext.tafeltext.Add("\\alpha = " + "\\arctan(m) = " + spoop + "^\\circ");
+        int alphaMal100 = (int)(alpha * 100);
+        float winkel = alphaMal100 / 100f;
+        Ausgabetext.tafeltext.Add("\\alpha = " + "\\arctan(m) = " + winkel + "^\\circ");
         if (alpha < 0)
         {
             Ausgabetext.lehrertext.Add(addiere_180_Grad);
-            float ass = (float)spoop + 180;
-            Ausgabetext.tafeltext.Add("\\alpha = " + spoop + "^\\circ" + " + 180^\\circ = " + ass + "^\\circ");
+            float winkelPlus180 = winkel + 180;
+            Ausgabetext.tafeltext.Add("\\alpha = " + winkel + "^\\circ" + " + 180^\\circ = " + winkelPlus180 + "^\\circ");
         }
         return Ausgabetext;
     }
@@ -134,17 +134,17 @@ public class AnaSolver : Solver
         Ausgabetext.tafeltext.Add(Formel + " y = m\\cdot x+b\ny = " + Ey.printLatex() + "\nm = " + M.printLatex() + "\nx = " + x.printLatex() + "\n\\Rightarrow " + Ey.printLatex() + " = " + M.printLatex() + " \\cdot " + x.printLatex() + " + b");
         Ausgabetext.lehrertext.Add(subtrahiere_mit_mx);
         Faktor B1 = M.mulReturn(x);
-        string spoop = "y = m\\cdot x+b";
-        spoop = spoop + "\n\\Leftrightarrow" + Ey.printLatex() + " = " + M.printLatex() + " \\cdot " + x.printLatex() + " + b";
-        spoop = spoop + "\n\\Leftrightarrow" + Ey.printLatex() + " = " + B1.printLatex() + " + b | " + B1.mulReturn(-1).printLatex();
+        string tafel = "y = m\\cdot x+b";
+        tafel = tafel + "\n\\Leftrightarrow" + Ey.printLatex() + " = " + M.printLatex() + " \\cdot " + x.printLatex() + " + b";
+        tafel = tafel + "\n\\Leftrightarrow" + Ey.printLatex() + " = " + B1.printLatex() + " + b | " + B1.mulReturn(-1).printLatex();
         Faktor B = Ey.subReturn(B1);
-        spoop = spoop + "\n\\Leftrightarrow" + B.printLatex() + " = " + "b";
-        Ausgabetext.tafeltext.Add(spoop);
+        tafel = tafel + "\n\\Leftrightarrow" + B.printLatex() + " = " + "b";
+        Ausgabetext.tafeltext.Add(tafel);
         Ausgabetext.lehrertext.Add(Tangentengleichung_fertig);
-        string astra = tangentengleichung + "\n" + "y = " + M.printLatex() + " \\cdot x ";
-        if (B.kleinerNull()) astra = astra + B.printLatex();
-        else astra = astra + "+ " + B.printLatex();
-        Ausgabetext.tafeltext.Add(astra);
+        string ergebnis = tangentengleichung + "\n" + "y = " + M.printLatex() + " \\cdot x ";
+        if (B.kleinerNull()) ergebnis = ergebnis + B.printLatex();
+        else ergebnis = ergebnis + "+ " + B.printLatex();
+        Ausgabetext.tafeltext.Add(ergebnis);
         return Ausgabetext;
     }
 
@@ -170,92 +170,92 @@ public class AnaSolver : Solver
             Ausgabetext.tafeltext.Add(fStrichStrich_keine_Nst_Sattel);
             return Ausgabetext;
         }
-        string spoop = fStrichStrich_gleich_null_gilt_fuer + "\nx_1 = ";
+        string tafel = fStrichStrich_gleich_null_gilt_fuer + "\nx_1 = ";
         for (int i = 0; i < nst3.Count - 1; i++)
         {
-            spoop = spoop + nst3[i].printLatex() + "\n" + "x_" + (i + 2) + " = ";
+            tafel = tafel + nst3[i].printLatex() + "\n" + "x_" + (i + 2) + " = ";
         }
-        spoop = spoop + nst3[nst3.Count - 1].printLatex();
-        spoop = entferneZeilenUmbruch(spoop);
-        Ausgabetext.tafeltext.Add(spoop);
+        tafel = tafel + nst3[nst3.Count - 1].printLatex();
+        tafel = entferneZeilenUmbruch(tafel);
+        Ausgabetext.tafeltext.Add(tafel);
         Ausgabetext.lehrertext.Add(Setze_Nst_von_fStrichStrich_ein);
-        spoop = "";
+        tafel = "";
         List<Faktor> nullstellen = new List<Faktor>();
         List<Faktor> sattelstellen = new List<Faktor>();
         for (int i = 0; i < nst3.Count; i++)
         {
             Faktor c = P4.auswertenAn(nst3[i]);
-            spoop = spoop + "f^{\\ \\prime \\prime \\prime}(" + nst3[i].printLatex() + ") = " + c.printLatex();
+            tafel = tafel + "f^{\\ \\prime \\prime \\prime}(" + nst3[i].printLatex() + ") = " + c.printLatex();
             if (c.groesserNull())
             {
-                spoop = spoop + " > 0\n\\Rightarrow " + moeglicher_Sattelpunkt_an_dieser_Stelle + "\n\n";
+                tafel = tafel + " > 0\n\\Rightarrow " + moeglicher_Sattelpunkt_an_dieser_Stelle + "\n\n";
                 sattelstellen.Add(nst3[i]);
             }
             if (c.kleinerNull())
             {
-                spoop = spoop + " < 0\n\\Rightarrow " + moeglicher_Sattelpunkt_an_dieser_Stelle + "\n\n";
+                tafel = tafel + " < 0\n\\Rightarrow " + moeglicher_Sattelpunkt_an_dieser_Stelle + "\n\n";
                 sattelstellen.Add(nst3[i]);
             }
             if (c.gleichNull())
             {
-                spoop = spoop + "\n\\Rightarrow " + keine_Aussage + "\n\n";
+                tafel = tafel + "\n\\Rightarrow " + keine_Aussage + "\n\n";
                 nullstellen.Add(nst3[i]);
             }
         }
-        spoop = entferneZeilenUmbruch(spoop);
-        Ausgabetext.tafeltext.Add(spoop);
+        tafel = entferneZeilenUmbruch(tafel);
+        Ausgabetext.tafeltext.Add(tafel);
         if (nullstellen.Count > 0)
         {
-            string gz = string.Empty;
+            string hinweis = string.Empty;
             if (nullstellen.Count == 1)
             {
-                gz = betrachteDieStelle + " x = " +
+                hinweis = betrachteDieStelle + " x = " +
                     nullstellen[0].printLatex() + "." + vorzeichenwechsel_fStrichStrich;
             }
             else
             {
-                gz = betrachteDieStellen;
+                hinweis = betrachteDieStellen;
                 for (int i = 0; i < nullstellen.Count - 1; i++)
                 {
-                    gz = gz + "x = " +
+                    hinweis = hinweis + "x = " +
                         nullstellen[i].printLatex() + " und ";
                 }
-                gz = gz + "x = " + nullstellen[nullstellen.Count - 1].printLatex();
-                gz = gz + vorzeichenwechsel_fStrichStrich;
+                hinweis = hinweis + "x = " + nullstellen[nullstellen.Count - 1].printLatex();
+                hinweis = hinweis + vorzeichenwechsel_fStrichStrich;
             }
-            gz = entferneZeilenUmbruch(gz);
-            Ausgabetext.lehrertext.Add(gz);
-            string piero = string.Empty;
+            hinweis = entferneZeilenUmbruch(hinweis);
+            Ausgabetext.lehrertext.Add(hinweis);
+            string vorzeichenTafel = string.Empty;
             for (int i = 0; i < nullstellen.Count; i++)
             {
-                double szless = P3.auswertenAnDouble(nullstellen[i].toDezimal() - 0.0001);
-                double ahh = P3.auswertenAnDouble(nullstellen[i].toDezimal() + 0.0001);
+                double wertLinks = P3.auswertenAnDouble(nullstellen[i].toDezimal() - 0.0001);
+                double wertRechts = P3.auswertenAnDouble(nullstellen[i].toDezimal() + 0.0001);
 
-                if (szless < 0 && ahh > 0)
+                if (wertLinks < 0 && wertRechts > 0)
                 {
-                    piero = piero + "\n" + "f^{\\ \\prime \\prime}(" + nullstellen[i].printLatex() + " - 0.001) < 0\nf^{\\ \\prime \\prime}(" + nullstellen[i].printLatex() + " + 0.001) > 0\n\\Rightarrow " + moeglicher_Sattelpunkt_an_dieser_Stelle + "\n\n";
+                    vorzeichenTafel = vorzeichenTafel + "\n" + "f^{\\ \\prime \\prime}(" + nullstellen[i].printLatex() + " - 0.001) < 0\nf^{\\ \\prime \\prime}(" + nullstellen[i].printLatex() + " + 0.001) > 0\n\\Rightarrow " + moeglicher_Sattelpunkt_an_dieser_Stelle + "\n\n";
                     sattelstellen.Add(nullstellen[i]);
                     continue;
                 }
-                if (szless > 0 && ahh < 0)
+                if (wertLinks > 0 && wertRechts < 0)
                 {
-                    piero = piero + "\n" + "f^{\\ \\prime \\prime}(" + nullstellen[i].printLatex() + " - 0.001) > 0\nf^{\\ \\prime \\prime}(" + nullstellen[i].printLatex() + " + 0.001) < 0\n\\Rightarrow " + moeglicher_Sattelpunkt_an_dieser_Stelle + "\n\n";
+                    vorzeichenTafel = vorzeichenTafel + "\n" + "f^{\\ \\prime \\prime}(" + nullstellen[i].printLatex() + " - 0.001) > 0\nf^{\\ \\prime \\prime}(" + nullstellen[i].printLatex() + " + 0.001) < 0\n\\Rightarrow " + moeglicher_Sattelpunkt_an_dieser_Stelle + "\n\n";
                     sattelstellen.Add(nullstellen[i]);
                     continue;
                 }
-                if (szless < 0 && ahh < 0)
+                if (wertLinks < 0 && wertRechts < 0)
                 {
-                    piero = piero + "\n" + "f^{\\ \\prime \\prime}(" + nullstellen[i].printLatex() + " - 0.001) < 0\nf^{\\ \\prime \\prime}(" + nullstellen[i].printLatex() + " + 0.001) < 0\n\\Rightarrow " + Kein_Sattelpunkt_an_dieser_Stelle + "\n\n";
+                    vorzeichenTafel = vorzeichenTafel + "\n" + "f^{\\ \\prime \\prime}(" + nullstellen[i].printLatex() + " - 0.001) < 0\nf^{\\ \\prime \\prime}(" + nullstellen[i].printLatex() + " + 0.001) < 0\n\\Rightarrow " + Kein_Sattelpunkt_an_dieser_Stelle + "\n\n";
                     continue;
                 }
-                if (szless > 0 && ahh > 0)
+                if (wertLinks > 0 && wertRechts > 0)
                 {
-                    piero = piero + "\n" + "f^{\\ \\prime \\prime}(" + nullstellen[i].printLatex() + " - 0.001) > 0\nf^{\\ \\prime \\prime}(" + nullstellen[i].printLatex() + " + 0.001) > 0\n \\Rightarrow " + Kein_Sattelpunkt_an_dieser_Stelle + "\n\n";
+                    vorzeichenTafel = vorzeichenTafel + "\n" + "f^{\\ \\prime \\prime}(" + nullstellen[i].printLatex() + " - 0.001) > 0\nf^{\\ \\prime \\prime}(" + nullstellen[i].printLatex() + " + 0.001) > 0\n \\Rightarrow " + Kein_Sattelpunkt_an_dieser_Stelle + "\n\n";
                     continue;
                 }
             }
-            piero = entferneZeilenUmbruch(piero);
-            Ausgabetext.tafeltext.Add(piero);
+            vorzeichenTafel = entferneZeilenUmbruch(vorzeichenTafel);
+            Ausgabetext.tafeltext.Add(vorzeichenTafel);
         }
         if (sattelstellen.Count == 0)
         {
@@ -263,31 +263,31 @@ public class AnaSolver : Solver
             Ausgabetext.tafeltext.Add(insgesamt_erhalten_wir + "\n\n" + f_hat_keine_Sattelpunkte);
             return Ausgabetext;
         }
-        string epsss = string.Empty;
-        string spuck = insgesamt_erhalten_wir;
+        string einsetzTafel = string.Empty;
+        string ergebnis = insgesamt_erhalten_wir;
         Ausgabetext.lehrertext.Add(moegliche_Sattelpunkte_einsetzen);
         for (int i = 0; i < sattelstellen.Count; i++)
         {
             Faktor g = P2.auswertenAn(sattelstellen[i]);
-            epsss = epsss + "f^{\\ \\prime}(" + sattelstellen[i].printLatex() + ") = " + g.printLatex();
+            einsetzTafel = einsetzTafel + "f^{\\ \\prime}(" + sattelstellen[i].printLatex() + ") = " + g.printLatex();
             if (g.gleichNull())
             {
-                epsss = epsss + "\n\\Rightarrow " + Sattelpunkt_an_dieser_Stelle + "\n\n";
+                einsetzTafel = einsetzTafel + "\n\\Rightarrow " + Sattelpunkt_an_dieser_Stelle + "\n\n";
                 Faktor a = P.auswertenAn(sattelstellen[i]);
-                spuck = spuck + "\n\n" + Sattelpunkt_bei + "\n(" + sattelstellen[i].printLatex() + ", " + "f(" + sattelstellen[i].printLatex() + ")) = (" + sattelstellen[i].printLatex() + ", " + a.printLatex() + ")";
+                ergebnis = ergebnis + "\n\n" + Sattelpunkt_bei + "\n(" + sattelstellen[i].printLatex() + ", " + "f(" + sattelstellen[i].printLatex() + ")) = (" + sattelstellen[i].printLatex() + ", " + a.printLatex() + ")";
             }
             else
             {
-                epsss = epsss + " \\not {=} 0\n\\Rightarrow " + Kein_Sattelpunkt_an_dieser_Stelle + "\n\n";
+                einsetzTafel = einsetzTafel + " \\not {=} 0\n\\Rightarrow " + Kein_Sattelpunkt_an_dieser_Stelle + "\n\n";
             }
         }
-        epsss = entferneZeilenUmbruch(epsss);
-        Ausgabetext.tafeltext.Add(epsss);
-        if (!spuck.Equals(insgesamt_erhalten_wir))
+        einsetzTafel = entferneZeilenUmbruch(einsetzTafel);
+        Ausgabetext.tafeltext.Add(einsetzTafel);
+        if (!ergebnis.Equals(insgesamt_erhalten_wir))
         {
             Ausgabetext.lehrertext.Add(Setze_Sattelstellen_ein);
-            spuck = entferneZeilenUmbruch(spuck);
-            Ausgabetext.tafeltext.Add(spuck);
+            ergebnis = entferneZeilenUmbruch(ergebnis);
+            Ausgabetext.tafeltext.Add(ergebnis);
             return Ausgabetext;
         }
         Ausgabetext.lehrertext.Add(Kandidat_fuer_Sattelstellen);
@@ -317,104 +317,104 @@ public class AnaSolver : Solver
             Ausgabetext.tafeltext.Add(fStrichStrich_keine_Nst);
             return Ausgabetext;
         }
-        string spoop = fStrichStrich_gleich_null_gilt_fuer + "\nx_1 = ";
+        string tafel = fStrichStrich_gleich_null_gilt_fuer + "\nx_1 = ";
         for (int i = 0; i < nst3.Count - 1; i++)
         {
-            spoop = spoop + nst3[i].printLatex() + "\n" + "x_" + (i + 2) + " = ";
+            tafel = tafel + nst3[i].printLatex() + "\n" + "x_" + (i + 2) + " = ";
         }
-        spoop = spoop + nst3[nst3.Count - 1].printLatex();
-        spoop = entferneZeilenUmbruch(spoop);
-        Ausgabetext.tafeltext.Add(spoop);
+        tafel = tafel + nst3[nst3.Count - 1].printLatex();
+        tafel = entferneZeilenUmbruch(tafel);
+        Ausgabetext.tafeltext.Add(tafel);
         Ausgabetext.lehrertext.Add(Setze_Nst_von_fStrichStrich_ein);
-        string ass = insgesamt_erhalten_wir;
-        spoop = "";
+        string ergebnis = insgesamt_erhalten_wir;
+        tafel = "";
         List<Faktor> nullstellen = new List<Faktor>();
         for (int i = 0; i < nst3.Count; i++)
         {
             Faktor c = P4.auswertenAn(nst3[i]);
-            spoop = spoop + "f^{\\ \\prime \\prime \\prime}(" + nst3[i].printLatex() + ") = " + c.printLatex();
+            tafel = tafel + "f^{\\ \\prime \\prime \\prime}(" + nst3[i].printLatex() + ") = " + c.printLatex();
             if (c.groesserNull())
             {
-                spoop = spoop + " > 0\n\\Rightarrow " + Wendepunkt_an_dieser_Stelle + "\n\n";
+                tafel = tafel + " > 0\n\\Rightarrow " + Wendepunkt_an_dieser_Stelle + "\n\n";
                 Faktor a = P.auswertenAn(nst3[i]);
-                ass = ass + "\n\n" + Wendepunkt_bei + "\n(" + nst3[i].printLatex() + ", " + "f(" + nst3[i].printLatex() + ")) = (" + nst3[i].printLatex() + ", " + a.printLatex() + ")";
+                ergebnis = ergebnis + "\n\n" + Wendepunkt_bei + "\n(" + nst3[i].printLatex() + ", " + "f(" + nst3[i].printLatex() + ")) = (" + nst3[i].printLatex() + ", " + a.printLatex() + ")";
             }
             if (c.kleinerNull())
             {
-                spoop = spoop + " < 0\n\\Rightarrow " + Wendepunkt_an_dieser_Stelle + "\n\n";
+                tafel = tafel + " < 0\n\\Rightarrow " + Wendepunkt_an_dieser_Stelle + "\n\n";
                 Faktor a = P.auswertenAn(nst3[i]);
-                ass = ass + "\n\n" + Wendepunkt_bei + "\n(" + nst3[i].printLatex() + ", " + "f(" + nst3[i].printLatex() + ")) = (" + nst3[i].printLatex() + ", " + a.printLatex() + ")";
+                ergebnis = ergebnis + "\n\n" + Wendepunkt_bei + "\n(" + nst3[i].printLatex() + ", " + "f(" + nst3[i].printLatex() + ")) = (" + nst3[i].printLatex() + ", " + a.printLatex() + ")";
             }
             if (c.gleichNull())
             {
-                spoop = spoop + "\n\\Rightarrow " + keine_Aussage + "\n\n";
+                tafel = tafel + "\n\\Rightarrow " + keine_Aussage + "\n\n";
                 nullstellen.Add(nst3[i]);
             }
         }
-        spoop = entferneZeilenUmbruch(spoop);
-        Ausgabetext.tafeltext.Add(spoop);
+        tafel = entferneZeilenUmbruch(tafel);
+        Ausgabetext.tafeltext.Add(tafel);
 
         if (nullstellen.Count > 0)
         {
-            string gz = string.Empty;
+            string hinweis = string.Empty;
             if (nullstellen.Count == 1)
             {
-                gz = betrachteDieStelle + " x = " +
+                hinweis = betrachteDieStelle + " x = " +
                     nullstellen[0].printLatex() + "." + vorzeichenwechsel_fStrichStrich;
             }
             else
             {
-                gz = betrachteDieStellen;
+                hinweis = betrachteDieStellen;
                 for (int i = 0; i < nullstellen.Count - 1; i++)
                 {
-                    gz = gz + "x = " +
+                    hinweis = hinweis + "x = " +
                         nullstellen[i].printLatex() + " und ";
                 }
-                gz = gz + "x = " + nullstellen[nullstellen.Count - 1].printLatex();
-                gz = gz + vorzeichenwechsel_fStrichStrich;
+                hinweis = hinweis + "x = " + nullstellen[nullstellen.Count - 1].printLatex();
+                hinweis = hinweis + vorzeichenwechsel_fStrichStrich;
             }
-            gz = entferneZeilenUmbruch(gz);
-            Ausgabetext.lehrertext.Add(gz);
-            string piero = string.Empty;
+            hinweis = entferneZeilenUmbruch(hinweis);
+            Ausgabetext.lehrertext.Add(hinweis);
+            string vorzeichenTafel = string.Empty;
 
             for (int i = 0; i < nullstellen.Count; i++)
             {
-                double szless = P3.auswertenAnDouble(nullstellen[i].toDezimal() - 0.0001);
-                double ahh = P3.auswertenAnDouble(nullstellen[i].toDezimal() + 0.0001);
+                double wertLinks = P3.auswertenAnDouble(nullstellen[i].toDezimal() - 0.0001);
+                double wertRechts = P3.auswertenAnDouble(nullstellen[i].toDezimal() + 0.0001);
 
-                if (szless < 0 && ahh > 0)
+                if (wertLinks < 0 && wertRechts > 0)
                 {
-                    piero = piero + "\n" + "f^{\\ \\prime \\prime}(" + nullstellen[i].printLatex() + " - 0.001) < 0\nf^{\\ \\prime \\prime}(" + nullstellen[i].printLatex() + " + 0.001) > 0\n\\Rightarrow " + Wendepunkt_an_dieser_Stelle + "\n";
+                    vorzeichenTafel = vorzeichenTafel + "\n" + "f^{\\ \\prime \\prime}(" + nullstellen[i].printLatex() + " - 0.001) < 0\nf^{\\ \\prime \\prime}(" + nullstellen[i].printLatex() + " + 0.001) > 0\n\\Rightarrow " + Wendepunkt_an_dieser_Stelle + "\n";
                     Faktor a = P.auswertenAn(nullstellen[i]);
-                    ass = ass + "\n\n" + Wendepunkt_bei + "\n(" + nullstellen[i].printLatex() + ", " + "f(" + nullstellen[i].printLatex() + ")) = (" + nullstellen[i].printLatex() + ", " + a.printLatex() + ")";
+                    ergebnis = ergebnis + "\n\n" + Wendepunkt_bei + "\n(" + nullstellen[i].printLatex() + ", " + "f(" + nullstellen[i].printLatex() + ")) = (" + nullstellen[i].printLatex() + ", " + a.printLatex() + ")";
                     continue;
                 }
-                if (szless > 0 && ahh < 0)
+                if (wertLinks > 0 && wertRechts < 0)
                 {
-                    piero = piero + "\n" + "f^{\\ \\prime \\prime}(" + nullstellen[i].printLatex() + " - 0.001) > 0\nf^{\\ \\prime \\prime}(" + nullstellen[i].printLatex() + " + 0.001) < 0\n\\Rightarrow " + Wendepunkt_an_dieser_Stelle + "\n";
+                    vorzeichenTafel = vorzeichenTafel + "\n" + "f^{\\ \\prime \\prime}(" + nullstellen[i].printLatex() + " - 0.001) > 0\nf^{\\ \\prime \\prime}(" + nullstellen[i].printLatex() + " + 0.001) < 0\n\\Rightarrow " + Wendepunkt_an_dieser_Stelle + "\n";
                     Faktor a = P.auswertenAn(nullstellen[i]);
-                    ass = ass + "\n\n" + Wendepunkt_bei + "\n(" + nullstellen[i].printLatex() + ", " + "f(" + nullstellen[i].printLatex() + ")) = (" + nullstellen[i].printLatex() + ", " + a.printLatex() + ")";
+                    ergebnis = ergebnis + "\n\n" + Wendepunkt_bei + "\n(" + nullstellen[i].printLatex() + ", " + "f(" + nullstellen[i].printLatex() + ")) = (" + nullstellen[i].printLatex() + ", " + a.printLatex() + ")";
                     continue;
                 }
-                if (szless < 0 && ahh < 0)
+                if (wertLinks < 0 && wertRechts < 0)
                 {
-                    piero = piero + "\n" + "f^{\\ \\prime \\prime}(" + nullstellen[i].printLatex() + " - 0.001) < 0\nf^{\\ \\prime \\prime}(" + nullstellen[i].printLatex() + " + 0.001) < 0\n\\Rightarrow " + Kein_Wendepunkt_an_dieser_Stelle + "\n";
+                    vorzeichenTafel = vorzeichenTafel + "\n" + "f^{\\ \\prime \\prime}(" + nullstellen[i].printLatex() + " - 0.001) < 0\nf^{\\ \\prime \\prime}(" + nullstellen[i].printLatex() + " + 0.001) < 0\n\\Rightarrow " + Kein_Wendepunkt_an_dieser_Stelle + "\n";
                     continue;
                 }
-                if (szless > 0 && ahh > 0)
+                if (wertLinks > 0 && wertRechts > 0)
                 {
-                    piero = piero + "\n" + "f^{\\ \\prime \\prime}(" + nullstellen[i].printLatex() + " - 0.001) > 0\nf^{\\ \\prime \\prime}(" + nullstellen[i].printLatex() + " + 0.001) > 0\n \\Rightarrow " + Kein_Wendepunkt_an_dieser_Stelle + "\n";
+                    vorzeichenTafel = vorzeichenTafel + "\n" + "f^{\\ \\prime \\prime}(" + nullstellen[i].printLatex() + " - 0.001) > 0\nf^{\\ \\prime \\prime}(" + nullstellen[i].printLatex() + " + 0.001) > 0\n \\Rightarrow " + Kein_Wendepunkt_an_dieser_Stelle + "\n";
                     continue;
                 }
             }
-            piero = entferneZeilenUmbruch(piero);
-            Ausgabetext.tafeltext.Add(piero);
+            vorzeichenTafel = entferneZeilenUmbruch(vorzeichenTafel);
+            Ausgabetext.tafeltext.Add(vorzeichenTafel);
         }
-        if (!ass.Equals(insgesamt_erhalten_wir))
+        if (!ergebnis.Equals(insgesamt_erhalten_wir))
         {
             Ausgabetext.lehrertext.Add(Setze_Wendestellen_ein);
-            ass = entferneZeilenUmbruch(ass);
-            Ausgabetext.tafeltext.Add(ass);
+            ergebnis = entferneZeilenUmbruch(ergebnis);
+            Ausgabetext.tafeltext.Add(ergebnis);
             return Ausgabetext;
         }
         Ausgabetext.lehrertext.Add(Kandidat_fuer_Wendestellen);
@@ -443,104 +443,104 @@ public class AnaSolver : Solver
             Ausgabetext.tafeltext.Add(fStrich_keine_Nst);
             return Ausgabetext;
         }
-        string spoop = fStrich_gleich_null_gilt_fuer + "\nx_1 = ";
+        string tafel = fStrich_gleich_null_gilt_fuer + "\nx_1 = ";
         for (int i = 0; i < nst2.Count - 1; i++)
         {
-            spoop = spoop + nst2[i].printLatex() + "\n" + "x_" + (i + 2) + " = ";
+            tafel = tafel + nst2[i].printLatex() + "\n" + "x_" + (i + 2) + " = ";
         }
-        spoop = spoop + nst2[nst2.Count - 1].printLatex();
-        spoop = entferneZeilenUmbruch(spoop);
-        Ausgabetext.tafeltext.Add(spoop);
+        tafel = tafel + nst2[nst2.Count - 1].printLatex();
+        tafel = entferneZeilenUmbruch(tafel);
+        Ausgabetext.tafeltext.Add(tafel);
         Ausgabetext.lehrertext.Add(Setze_Nst_ein);
-        string ass = insgesamt_erhalten_wir;
-        spoop = "";
+        string ergebnis = insgesamt_erhalten_wir;
+        tafel = "";
         List<Faktor> nullstellen = new List<Faktor>();
         for (int i = 0; i < nst2.Count; i++)
         {
             Faktor f = P3.auswertenAn(nst2[i]);
-            spoop = spoop + "f^{\\ \\prime\\prime}(" + nst2[i].printLatex() + ") = " + f.printLatex();
+            tafel = tafel + "f^{\\ \\prime\\prime}(" + nst2[i].printLatex() + ") = " + f.printLatex();
             if (f.groesserNull())
             {
-                spoop = spoop + " > 0\n\\Rightarrow " + Tiefpunkt_an_dieser_Stelle + "\n\n";
+                tafel = tafel + " > 0\n\\Rightarrow " + Tiefpunkt_an_dieser_Stelle + "\n\n";
                 Faktor a = P.auswertenAn(nst2[i]);
-                ass = ass + "\n\n" + Tiefpunkt_bei + "\n(" + nst2[i].printLatex() + ", " + "f(" + nst2[i].printLatex() + ")) = (" + nst2[i].printLatex() + ", " + a.printLatex() + ")\n";
+                ergebnis = ergebnis + "\n\n" + Tiefpunkt_bei + "\n(" + nst2[i].printLatex() + ", " + "f(" + nst2[i].printLatex() + ")) = (" + nst2[i].printLatex() + ", " + a.printLatex() + ")\n";
             }
             if (f.kleinerNull())
             {
-                spoop = spoop + " < 0\n\\Rightarrow " + Hochpunkt_an_dieser_Stelle + "\n\n";
+                tafel = tafel + " < 0\n\\Rightarrow " + Hochpunkt_an_dieser_Stelle + "\n\n";
                 Faktor a = P.auswertenAn(nst2[i]);
-                ass = ass + "\n\n" + Hochpunkt_bei + "\n(" + nst2[i].printLatex() + ", " + "f(" + nst2[i].printLatex() + ")) = (" + nst2[i].printLatex() + ", " + a.printLatex() + ")\n";
+                ergebnis = ergebnis + "\n\n" + Hochpunkt_bei + "\n(" + nst2[i].printLatex() + ", " + "f(" + nst2[i].printLatex() + ")) = (" + nst2[i].printLatex() + ", " + a.printLatex() + ")\n";
             }
             if (f.gleichNull())
             {
-                spoop = spoop + "\n\\Rightarrow " + keine_Aussage + "\n\n";
+                tafel = tafel + "\n\\Rightarrow " + keine_Aussage + "\n\n";
                 nullstellen.Add(nst2[i]);
             }
         }
-        spoop = entferneZeilenUmbruch(spoop);
-        Ausgabetext.tafeltext.Add(spoop);
+        tafel = entferneZeilenUmbruch(tafel);
+        Ausgabetext.tafeltext.Add(tafel);
 
         if (nullstellen.Count > 0)
         {
-            string gz = string.Empty;
+            string hinweis = string.Empty;
             if (nullstellen.Count == 1)
             {
-                gz = betrachteDieStelle + " x = " +
+                hinweis = betrachteDieStelle + " x = " +
                     nullstellen[0].printLatex() + "." + vorzeichenwechsel_fStrich;
             }
             else
             {
-                gz = betrachteDieStellen;
+                hinweis = betrachteDieStellen;
                 for (int i = 0; i < nullstellen.Count - 1; i++)
                 {
-                    gz = gz + "x = " +
+                    hinweis = hinweis + "x = " +
                         nullstellen[i].printLatex() + " und\n";
                 }
-                gz = gz + "x = " + nullstellen[nullstellen.Count - 1].printLatex() + ".";
-                gz = gz + vorzeichenwechsel_fStrich;
+                hinweis = hinweis + "x = " + nullstellen[nullstellen.Count - 1].printLatex() + ".";
+                hinweis = hinweis + vorzeichenwechsel_fStrich;
             }
-            Ausgabetext.lehrertext.Add(gz);
-            string piero = string.Empty;
+            Ausgabetext.lehrertext.Add(hinweis);
+            string vorzeichenTafel = string.Empty;
 
             for (int i = 0; i < nullstellen.Count; i++)
             {
-                double szless = P2.auswertenAnDouble(nullstellen[i].toDezimal() - 0.0001);
-                double ahh = P2.auswertenAnDouble(nullstellen[i].toDezimal() + 0.0001);
+                double wertLinks = P2.auswertenAnDouble(nullstellen[i].toDezimal() - 0.0001);
+                double wertRechts = P2.auswertenAnDouble(nullstellen[i].toDezimal() + 0.0001);
 
-                if (szless < 0 && ahh > 0)
+                if (wertLinks < 0 && wertRechts > 0)
                 {
-                    piero = piero + "\n" + "f^{\\ \\prime}(" + nullstellen[i].printLatex() + " - 0.0001) < 0\nf^{\\ \\prime}(" + nullstellen[i].printLatex() + " + 0.0001) > 0\n\\Rightarrow " + Tiefpunkt_an_dieser_Stelle + "\n\n";
+                    vorzeichenTafel = vorzeichenTafel + "\n" + "f^{\\ \\prime}(" + nullstellen[i].printLatex() + " - 0.0001) < 0\nf^{\\ \\prime}(" + nullstellen[i].printLatex() + " + 0.0001) > 0\n\\Rightarrow " + Tiefpunkt_an_dieser_Stelle + "\n\n";
                     Faktor a = P.auswertenAn(nullstellen[i]);
-                    ass = ass + "\n\n" + Tiefpunkt_bei + "\n(" + nullstellen[i].printLatex() + ", " + "f(" + nullstellen[i].printLatex() + ")) = (" + nullstellen[i].printLatex() + ", " + a.printLatex() + ")\n";
+                    ergebnis = ergebnis + "\n\n" + Tiefpunkt_bei + "\n(" + nullstellen[i].printLatex() + ", " + "f(" + nullstellen[i].printLatex() + ")) = (" + nullstellen[i].printLatex() + ", " + a.printLatex() + ")\n";
                     continue;
                 }
-                if (szless > 0 && ahh < 0)
+                if (wertLinks > 0 && wertRechts < 0)
                 {
-                    piero = piero + "\n" + "f^{\\ \\prime}(" + nullstellen[i].printLatex() + " - 0.0001) > 0\nf^{\\ \\prime}(" + nullstellen[i].printLatex() + " + 0.0001) < 0\n\\Rightarrow  " + Hochpunkt_an_dieser_Stelle + "\n\n";
+                    vorzeichenTafel = vorzeichenTafel + "\n" + "f^{\\ \\prime}(" + nullstellen[i].printLatex() + " - 0.0001) > 0\nf^{\\ \\prime}(" + nullstellen[i].printLatex() + " + 0.0001) < 0\n\\Rightarrow  " + Hochpunkt_an_dieser_Stelle + "\n\n";
                     Faktor a = P.auswertenAn(nullstellen[i]);
-                    ass = ass + "\n\n" + Hochpunkt_bei + "\n(" + nullstellen[i].printLatex() + ", " + "f(" + nullstellen[i].printLatex() + ")) = (" + nullstellen[i].printLatex() + ", " + a.printLatex() + ")\n";
+                    ergebnis = ergebnis + "\n\n" + Hochpunkt_bei + "\n(" + nullstellen[i].printLatex() + ", " + "f(" + nullstellen[i].printLatex() + ")) = (" + nullstellen[i].printLatex() + ", " + a.printLatex() + ")\n";
 
                     continue;
                 }
-                if (szless < 0 && ahh < 0)
+                if (wertLinks < 0 && wertRechts < 0)
                 {
-                    piero = piero + "\n" + "f^{\\ \\prime}(" + nullstellen[i].printLatex() + " - 0.0001) < 0\nf^{\\ \\prime}(" + nullstellen[i].printLatex() + " + 0.0001) < 0\n\\Rightarrow  " + Sattelpunkt_an_dieser_Stelle + "\n\n";
+                    vorzeichenTafel = vorzeichenTafel + "\n" + "f^{\\ \\prime}(" + nullstellen[i].printLatex() + " - 0.0001) < 0\nf^{\\ \\prime}(" + nullstellen[i].printLatex() + " + 0.0001) < 0\n\\Rightarrow  " + Sattelpunkt_an_dieser_Stelle + "\n\n";
                     continue;
                 }
-                if (szless > 0 && ahh > 0)
+                if (wertLinks > 0 && wertRechts > 0)
                 {
-                    piero = piero + "\n" + "f^{\\ \\prime}(" + nullstellen[i].printLatex() + " - 0.001) > 0\nf^{\\ \\prime}(" + nullstellen[i].printLatex() + " + 0.001) > 0\n\\Rightarrow  " + Sattelpunkt_an_dieser_Stelle + "\n\n";
+                    vorzeichenTafel = vorzeichenTafel + "\n" + "f^{\\ \\prime}(" + nullstellen[i].printLatex() + " - 0.001) > 0\nf^{\\ \\prime}(" + nullstellen[i].printLatex() + " + 0.001) > 0\n\\Rightarrow  " + Sattelpunkt_an_dieser_Stelle + "\n\n";
                     continue;
                 }
             }
-            piero = entferneZeilenUmbruch(piero);
-            Ausgabetext.tafeltext.Add(piero);
+            vorzeichenTafel = entferneZeilenUmbruch(vorzeichenTafel);
+            Ausgabetext.tafeltext.Add(vorzeichenTafel);
         }
-        if (!ass.Equals(insgesamt_erhalten_wir))
+        if (!ergebnis.Equals(insgesamt_erhalten_wir))
         {
             Ausgabetext.lehrertext.Add(Setze_Extremstellen_ein);
-            ass = entferneZeilenUmbruch(ass);
-            Ausgabetext.tafeltext.Add(ass);
+            ergebnis = entferneZeilenUmbruch(ergebnis);
+            Ausgabetext.tafeltext.Add(ergebnis);
             return Ausgabetext;
         }
         Ausgabetext.lehrertext.Add(Kandidat_fuer_Extremstellen);
@@ -557,7 +557,7 @@ public class AnaSolver : Solver
         string s = Berechne_Sekantensteigung + "\n" + "(x_1|y_1) = (" + x1.printLatex() + "|" + f1.printLatex() + "), (x_2|y_2) = (" + x2.printLatex() + "|" + f2.printLatex() + ")";
         s = s + "\n\n" + Die_Sekantensteigung_ist + "\nm = " + "\\frac{y_2-y_1}{x_2-x_1} = \\frac{" + f2.printLatex() + "-" + f1.printLatex() + "}{" + x2.printLatex() + "-" + x1.printLatex() + "} = ";
         Faktor m = (f2.subReturn(f1));
-        (m).div(x2.subReturn(x1));
+        m.div(x2.subReturn(x1));
         s = s + "\\frac{" + f2.subReturn(f1).printLatex() + "}{" + x2.subReturn(x1).printLatex() + "} = " + m.printLatex();
         Ausgabetext.tafeltext.Add(s);
         Ausgabetext.lehrertext.Add(Sekantensteigung_mit_Formel);
@@ -576,16 +576,16 @@ public class AnaSolver : Solver
         Ausgabetext.lehrertext.Add(Schreibe_zunaechst_allgemeine_Form_auf);
         Ausgabetext.lehrertext.Add(m_erhaelt_man);
         Faktor m = (f2.subReturn(f1));
-        (m).div(x2.subReturn(x1));
-        string spoop = "\nm = " + "\\frac{y_2-y_1}{x_2-x_1} = \\frac{" + f2.printLatex() + "-" + f1.printLatex() + "}{" + x2.printLatex() + "-" + x1.printLatex() + "} = ";
-        spoop = spoop + "\\frac{" + f2.subReturn(f1).printLatex() + "}{" + x2.subReturn(x1).printLatex() + "} = " + m.printLatex();
-        Ausgabetext.tafeltext.Add(spoop);
+        m.div(x2.subReturn(x1));
+        string tafel = "\nm = " + "\\frac{y_2-y_1}{x_2-x_1} = \\frac{" + f2.printLatex() + "-" + f1.printLatex() + "}{" + x2.printLatex() + "-" + x1.printLatex() + "} = ";
+        tafel = tafel + "\\frac{" + f2.subReturn(f1).printLatex() + "}{" + x2.subReturn(x1).printLatex() + "} = " + m.printLatex();
+        Ausgabetext.tafeltext.Add(tafel);
         Ausgabetext.lehrertext.Add(Setze_ersten_Punkt_ein);
-        spoop = "y = m \\cdot x + b\n\\Rightarrow y_1 = m \\cdot x_1 + b\n\\Leftrightarrow " + f1.printLatex() + " = " + m.printLatex() + " \\cdot " + x1.printLatex() + " + b";
-        spoop = spoop + "\n\\Leftrightarrow " + f1.printLatex() + " = " + m.mulReturn(x1).printLatex() + " + b \\vert -" + m.mulReturn(x1).printLatex() + "\n";
+        tafel = "y = m \\cdot x + b\n\\Rightarrow y_1 = m \\cdot x_1 + b\n\\Leftrightarrow " + f1.printLatex() + " = " + m.printLatex() + " \\cdot " + x1.printLatex() + " + b";
+        tafel = tafel + "\n\\Leftrightarrow " + f1.printLatex() + " = " + m.mulReturn(x1).printLatex() + " + b \\vert -" + m.mulReturn(x1).printLatex() + "\n";
         Faktor b = f1.subReturn(m.mulReturn(x1));
-        spoop = spoop + "\\Leftrightarrow " + b.printLatex() + " = b";
-        Ausgabetext.tafeltext.Add(spoop);
+        tafel = tafel + "\\Leftrightarrow " + b.printLatex() + " = b";
+        Ausgabetext.tafeltext.Add(tafel);
         Ausgabetext.lehrertext.Add(Nun_haben_wir_alles);
         Ausgabetext.tafeltext.Add(Die_gesuchte_Sekante_ist + "\n" + " y = " + m.printLatex() + " \\cdot x + " + b.printLatex());
         return Ausgabetext;
@@ -595,8 +595,8 @@ public class AnaSolver : Solver
     {
         AnaSolver Ausgabetext = new AnaSolver();
         Polynom P = sammel.polys[0];
-        string spoop = Bestimme_NST_von + "\nf(x) = " + P.printLatex() + "\n\n" + Formel_lautet + "\nx_{1,2} = \\frac{-b\\pm\\sqrt{b^2-4ac}}{2a}";
-        Ausgabetext.tafeltext.Add(spoop);
+        string tafel = Bestimme_NST_von + "\nf(x) = " + P.printLatex() + "\n\n" + Formel_lautet + "\nx_{1,2} = \\frac{-b\\pm\\sqrt{b^2-4ac}}{2a}";
+        Ausgabetext.tafeltext.Add(tafel);
         Ausgabetext.lehrertext.Add(Betrachte_Formel);
         Faktor a = (P.koeff[2].copy());
         Faktor b = (P.koeff[1].copy());
@@ -608,37 +608,37 @@ public class AnaSolver : Solver
         Ausgabetext.lehrertext.Add(a_b_c_sind);
         Ausgabetext.lehrertext.Add(Wir_setzen_abc_ein);
         s = "\na = " + a.printLatex() + "\n\nb = " + b.printLatex() + "\n\nc = " + c.printLatex() + "\n\nx_{1,2}" + " = " + "\\frac{-" + b.printLatex() + "\\pm\\sqrt{" + "(" + b.printLatex() + ")^2-4 \\cdot " + a.printLatex() + " \\cdot " + c.printLatex() + "}}{2 \\cdot " + a.printLatex() + "}";
-        Faktor mb = (b.mulReturn(-1));
-        Faktor mbb = b.mulReturn(b);
-        Faktor d = mbb.subReturn(a.mulReturn(4).mulReturn(c));
-        s = s + " = " + "\\frac{" + mb.printLatex() + " \\pm " + "\\sqrt{" + d.printLatex() + "}}{2 \\cdot " + a.printLatex() + "}";
+        Faktor minusB = (b.mulReturn(-1));
+        Faktor bQuadrat = b.mulReturn(b);
+        Faktor d = bQuadrat.subReturn(a.mulReturn(4).mulReturn(c));
+        s = s + " = " + "\\frac{" + minusB.printLatex() + " \\pm " + "\\sqrt{" + d.printLatex() + "}}{2 \\cdot " + a.printLatex() + "}";
         Ausgabetext.tafeltext.Add(s);
         if (d.groesserNull())
         {
-            Faktor x1z = (mb.addReturn(d.getWurzel()));
-            Faktor x2z = (mb.subReturn(d.getWurzel()));
-            string piero = "x_1 = \\frac{" + mb.printLatex() + " + " + "\\sqrt{" + d.printLatex() + "}}{2 \\cdot " + a.printLatex() + "} = \\frac{" + x1z.printLatex() + "}{" + a.mulReturn(2).printLatex() + "}";
-            (x1z).div(a.mulReturn(2));
-            piero = piero + " = " + x1z.printLatex();
+            Faktor x1z = (minusB.addReturn(d.getWurzel()));
+            Faktor x2z = (minusB.subReturn(d.getWurzel()));
+            string nstTafel = "x_1 = \\frac{" + minusB.printLatex() + " + " + "\\sqrt{" + d.printLatex() + "}}{2 \\cdot " + a.printLatex() + "} = \\frac{" + x1z.printLatex() + "}{" + a.mulReturn(2).printLatex() + "}";
+            x1z.div(a.mulReturn(2));
+            nstTafel = nstTafel + " = " + x1z.printLatex();
 
             Ausgabetext.lehrertext.Add(Wir_machen_ein_Plus);
-            Ausgabetext.tafeltext.Add(piero);
-            piero = "x_2 = \\frac{" + mb.printLatex() + " - " + "\\sqrt{" + d.printLatex() + "}}{2 \\cdot " + a.printLatex() + "} = \\frac{" + x2z.printLatex() + "}{" + a.mulReturn(2).printLatex() + "}";
-            (x2z).div(a.mulReturn(2));
-            piero = piero + " = " + x2z.printLatex();
+            Ausgabetext.tafeltext.Add(nstTafel);
+            nstTafel = "x_2 = \\frac{" + minusB.printLatex() + " - " + "\\sqrt{" + d.printLatex() + "}}{2 \\cdot " + a.printLatex() + "} = \\frac{" + x2z.printLatex() + "}{" + a.mulReturn(2).printLatex() + "}";
+            x2z.div(a.mulReturn(2));
+            nstTafel = nstTafel + " = " + x2z.printLatex();
             Ausgabetext.lehrertext.Add(Wir_machen_ein_Minus);
-            Ausgabetext.tafeltext.Add(piero);
+            Ausgabetext.tafeltext.Add(nstTafel);
             Ausgabetext.lehrertext.Add(nun_haben_wir_alle_nst);
             Ausgabetext.tafeltext.Add("\n" + die_nst_sind + "\n\nx_1 = " + x1z.printLatex() + "\n\nx_2 = " + x2z.printLatex());
-            (x2z).div(a.mulReturn(2));
+            x2z.div(a.mulReturn(2));
             return Ausgabetext;
         }
         if (d.gleichNull())
         {
             Ausgabetext.lehrertext.Add(nur_eine_nst);
-            Faktor x = mb.copy();
+            Faktor x = minusB.copy();
             x.div(a.mulReturn(2));
-            Ausgabetext.tafeltext.Add(einzige_nst_ist + "\n\nx" + " = " + "\\frac{" + mb.printLatex() + "}{2 \\cdot " + a.printLatex() + "}" + " \\pm" + "\\frac{\\sqrt{" + "0" + "}}{2 \\cdot " + a.printLatex() + "}" + " = " + "\\frac{" + mb.printLatex() + "}{2 \\cdot " + a.printLatex() + "}" + " = " + x.printLatex());
+            Ausgabetext.tafeltext.Add(einzige_nst_ist + "\n\nx" + " = " + "\\frac{" + minusB.printLatex() + "}{2 \\cdot " + a.printLatex() + "}" + " \\pm" + "\\frac{\\sqrt{" + "0" + "}}{2 \\cdot " + a.printLatex() + "}" + " = " + "\\frac{" + minusB.printLatex() + "}{2 \\cdot " + a.printLatex() + "}" + " = " + x.printLatex());
             return Ausgabetext;
         }
         Ausgabetext.lehrertext.Add(keine_nst_da_kleiner_null);
@@ -649,8 +649,8 @@ public class AnaSolver : Solver
     {
         AnaSolver Ausgabetext = new AnaSolver();
         Polynom P = sammel.polys[0];
-        string spoop = Bestimme_NST_von + "\nf(x) = " + P.printLatex() + "\n\n" + pqFormel_lautet + "\nx_{1,2} = -\\frac{p}{2}\\pm\\sqrt{\\(\\frac{p}{2}\\)^2-q}";
-        Ausgabetext.tafeltext.Add(spoop);
+        string tafel = Bestimme_NST_von + "\nf(x) = " + P.printLatex() + "\n\n" + pqFormel_lautet + "\nx_{1,2} = -\\frac{p}{2}\\pm\\sqrt{\\(\\frac{p}{2}\\)^2-q}";
+        Ausgabetext.tafeltext.Add(tafel);
         Ausgabetext.lehrertext.Add(Betrachte_pq);
         Faktor p = (P.koeff[1].copy());
         Faktor q = (P.koeff[0].copy());
@@ -661,20 +661,20 @@ public class AnaSolver : Solver
         Ausgabetext.tafeltext.Add(s);
         Ausgabetext.lehrertext.Add(Unser_p_ist);
         s = "\np = " + p.printLatex() + "\n\nq = " + q.printLatex() + "\n\nx_{1,2} = -\\frac{" + p.printLatex() + "}{2} \\pm\\sqrt{\\(\\frac{" + p.printLatex() + "}{2}\\)^2 - " + q.printLatex() + "}";
-        Faktor mp2 = (p.divReturn(-2));
-        Faktor mp = mp2.mulReturn(mp2);
-        Faktor d = mp.subReturn(q);
-        s = s + " = " + mp2.printLatex() + " \\pm" + "\\sqrt{" + d.printLatex() + "}";
+        Faktor minusPHalbe = (p.divReturn(-2));
+        Faktor pHalbeQuadrat = minusPHalbe.mulReturn(minusPHalbe);
+        Faktor d = pHalbeQuadrat.subReturn(q);
+        s = s + " = " + minusPHalbe.printLatex() + " \\pm" + "\\sqrt{" + d.printLatex() + "}";
         Ausgabetext.tafeltext.Add(s);
         Ausgabetext.lehrertext.Add(Wir_setzen_p_und_q_ein);
         if (d.groesserNull())
         {
-            Faktor x1 = mp2.subReturn(d.getWurzel());
-            Faktor x2 = mp2.addReturn(d.getWurzel());
+            Faktor x1 = minusPHalbe.subReturn(d.getWurzel());
+            Faktor x2 = minusPHalbe.addReturn(d.getWurzel());
             Ausgabetext.lehrertext.Add(Wir_machen_ein_Plus);
-            Ausgabetext.tafeltext.Add("x_1 = " + mp2.printLatex() + " +\\sqrt{" + d.printLatex() + "} = " + x2.printLatex());
+            Ausgabetext.tafeltext.Add("x_1 = " + minusPHalbe.printLatex() + " +\\sqrt{" + d.printLatex() + "} = " + x2.printLatex());
             Ausgabetext.lehrertext.Add(Wir_machen_ein_Minus);
-            Ausgabetext.tafeltext.Add("x_2 = " + mp2.printLatex() + " -\\sqrt{" + d.printLatex() + "} = " + x1.printLatex());
+            Ausgabetext.tafeltext.Add("x_2 = " + minusPHalbe.printLatex() + " -\\sqrt{" + d.printLatex() + "} = " + x1.printLatex());
             Ausgabetext.lehrertext.Add(nun_haben_wir_alle_nst);
             Ausgabetext.tafeltext.Add("\n" + die_nst_sind + "\n\nx_1 = " + x2.printLatex() + "\n\nx_2 = " + x1.printLatex());
             return Ausgabetext;
@@ -682,7 +682,7 @@ public class AnaSolver : Solver
         if (d.gleichNull())
         {
             Ausgabetext.lehrertext.Add(nur_eine_nst);
-            Ausgabetext.tafeltext.Add(einzige_nst_ist + "\n\nx" + " = " + mp2.printLatex() + " \\pm" + "\\sqrt{0} = " + mp2.printLatex());
+            Ausgabetext.tafeltext.Add(einzige_nst_ist + "\n\nx" + " = " + minusPHalbe.printLatex() + " \\pm" + "\\sqrt{0} = " + minusPHalbe.printLatex());
             return Ausgabetext;
         }
         Ausgabetext.lehrertext.Add(keine_nst_da_kleiner_null);
@@ -741,24 +741,24 @@ public class AnaSolver : Solver
         Ausgabetext.tafeltext.Add(Term_in_klammer + "\n" + Px2.printLatex() + "\n\nq = (\\frac{" + Px2.koeff[1].printLatex() + "}{2}\\)^2 = " + c2.printLatex());
         Ausgabetext.lehrertext.Add(Jetzt_quad_Ergaenzung);
 
-        string spoop = "\n" + Px2.printLatex();
-        Faktor cs = Px2.koeff[0].copy();
+        string tafel = "\n" + Px2.printLatex();
+        Faktor konstante = Px2.koeff[0].copy();
         Px2.koeff[0].zaehler = 0;
-        spoop = spoop + "\n= " + Px2.printLatex() + " + q - q + " + cs.printLatex();
-        spoop = spoop + "\n= " + Px2.printLatex() + " + (\\frac{" + Px2.koeff[1].printLatex() + "}{2})^2 - (\\frac{" + Px2.koeff[1].printLatex() + "}{2})^2 + " + cs.printLatex();
-        Ausgabetext.tafeltext.Add(spoop);
+        tafel = tafel + "\n= " + Px2.printLatex() + " + q - q + " + konstante.printLatex();
+        tafel = tafel + "\n= " + Px2.printLatex() + " + (\\frac{" + Px2.koeff[1].printLatex() + "}{2})^2 - (\\frac{" + Px2.koeff[1].printLatex() + "}{2})^2 + " + konstante.printLatex();
+        Ausgabetext.tafeltext.Add(tafel);
         Ausgabetext.lehrertext.Add(mithilfe_binomische_formel);
-        spoop = erste_binomische_formel + "\na^2+2ab+b^2 = (a+b)^2\n\n" + es_folgt + "\n" + Px2.printLatex() + " + q - q + " + cs.printLatex();
-        spoop = spoop + "\n= " + Px2.printLatex() + " + (" + q.printLatex() + "\\)^2 - (" + q.printLatex() + "\\)^2 + " + cs.printLatex();
-        spoop = spoop + "\n= (x + " + q.printLatex() + "\\)^2 - (" + q.printLatex() + "\\)^2 + " + cs.printLatex();
+        tafel = erste_binomische_formel + "\na^2+2ab+b^2 = (a+b)^2\n\n" + es_folgt + "\n" + Px2.printLatex() + " + q - q + " + konstante.printLatex();
+        tafel = tafel + "\n= " + Px2.printLatex() + " + (" + q.printLatex() + "\\)^2 - (" + q.printLatex() + "\\)^2 + " + konstante.printLatex();
+        tafel = tafel + "\n= (x + " + q.printLatex() + "\\)^2 - (" + q.printLatex() + "\\)^2 + " + konstante.printLatex();
         c2.mul(-1);
-        c2.addieren(cs);
-        spoop = spoop + "\n= (x + " + q.printLatex() + "\\)^2 + " + c2.printLatex();
-        Ausgabetext.tafeltext.Add(spoop);
+        c2.addieren(konstante);
+        tafel = tafel + "\n= (x + " + q.printLatex() + "\\)^2 + " + c2.printLatex();
+        Ausgabetext.tafeltext.Add(tafel);
         Ausgabetext.lehrertext.Add(wir_erhalten_scheitelpunktform);
-        spoop = die_scheitelpunktform_ist + "\n\nf(x) = " + P.koeff[2].printLatex() + " \\cdot (x + " + q.printLatex() + "\\)^2 + " + P.koeff[2].printLatex() + " \\cdot " + c2.printLatex();
-        spoop = spoop + "\n= " + P.koeff[2].printLatex() + " \\cdot (x + " + q.printLatex() + "\\)^2 + " + (P.koeff[2].mulReturn(c2)).printLatex();
-        Ausgabetext.tafeltext.Add(spoop);
+        tafel = die_scheitelpunktform_ist + "\n\nf(x) = " + P.koeff[2].printLatex() + " \\cdot (x + " + q.printLatex() + "\\)^2 + " + P.koeff[2].printLatex() + " \\cdot " + c2.printLatex();
+        tafel = tafel + "\n= " + P.koeff[2].printLatex() + " \\cdot (x + " + q.printLatex() + "\\)^2 + " + (P.koeff[2].mulReturn(c2)).printLatex();
+        Ausgabetext.tafeltext.Add(tafel);
         return Ausgabetext;
     }
     public static AnaSolver QuadratischeErgaenzung(Sammelobjekt sammel)
@@ -784,24 +784,24 @@ public class AnaSolver : Solver
         Ausgabetext.tafeltext.Add(Term_in_klammer + "\n" + Px2.printLatex() + "\n\nq = (\\frac{" + b.printLatex() + "}{2}\\)^2 = " + c2.printLatex());
         Ausgabetext.lehrertext.Add(Beginnen_quad_Ergaenzung);
 
-        string spoop = "\n" + Px2.printLatex();
-        Faktor cs = Px2.koeff[0].copy();
+        string tafel = "\n" + Px2.printLatex();
+        Faktor konstante = Px2.koeff[0].copy();
         Px2.koeff[0].zaehler = 0;
-        spoop = spoop + "\n= " + Px2.printLatex() + " + q - q + " + cs.printLatex();
-        spoop = spoop + "\n= " + Px2.printLatex() + " + (\\frac" + "{" + b.printLatex() + "}{2})^2 - (\\frac" + "{" + b.printLatex() + "}{2})^2 + " + cs.printLatex();
-        Ausgabetext.tafeltext.Add(spoop);
+        tafel = tafel + "\n= " + Px2.printLatex() + " + q - q + " + konstante.printLatex();
+        tafel = tafel + "\n= " + Px2.printLatex() + " + (\\frac" + "{" + b.printLatex() + "}{2})^2 - (\\frac" + "{" + b.printLatex() + "}{2})^2 + " + konstante.printLatex();
+        Ausgabetext.tafeltext.Add(tafel);
         Ausgabetext.lehrertext.Add(mithilfe_binomische_formel);
-        spoop = erste_binomische_formel + "\na^2+2ab+b^2 = (a+b)^2\n\n" + es_folgt + "\n" + Px2.printLatex() + " + q - q + " + cs.printLatex();
-        spoop = spoop + "\n= " + Px2.printLatex() + " + (" + q.printLatex() + "\\)^2 - (" + q.printLatex() + "\\)^2 + " + cs.printLatex();
-        spoop = spoop + "\n= (x + " + q.printLatex() + "\\)^2 - (" + q.printLatex() + "\\)^2 + " + cs.printLatex();
+        tafel = erste_binomische_formel + "\na^2+2ab+b^2 = (a+b)^2\n\n" + es_folgt + "\n" + Px2.printLatex() + " + q - q + " + konstante.printLatex();
+        tafel = tafel + "\n= " + Px2.printLatex() + " + (" + q.printLatex() + "\\)^2 - (" + q.printLatex() + "\\)^2 + " + konstante.printLatex();
+        tafel = tafel + "\n= (x + " + q.printLatex() + "\\)^2 - (" + q.printLatex() + "\\)^2 + " + konstante.printLatex();
         c2.mul(-1);
-        c2.addieren(cs);
-        spoop = spoop + "\n= (x + " + q.printLatex() + "\\)^2 + " + c2.printLatex();
-        Ausgabetext.tafeltext.Add(spoop);
+        c2.addieren(konstante);
+        tafel = tafel + "\n= (x + " + q.printLatex() + "\\)^2 + " + c2.printLatex();
+        Ausgabetext.tafeltext.Add(tafel);
         Ausgabetext.lehrertext.Add(quad_ergaenzung_abgeschlossen);
-        spoop = ergebnis_quad_ergaenzung + "\n\nf(x) = " + P.koeff[2].printLatex() + " \\cdot (x + " + q.printLatex() + "\\)^2 + " + P.koeff[2].printLatex() + " \\cdot " + c2.printLatex();
-        spoop = spoop + "\n= " + P.koeff[2].printLatex() + " \\cdot (x + " + q.printLatex() + "\\)^2 + " + (P.koeff[2].mulReturn(c2)).printLatex();
-        Ausgabetext.tafeltext.Add(spoop);
+        tafel = ergebnis_quad_ergaenzung + "\n\nf(x) = " + P.koeff[2].printLatex() + " \\cdot (x + " + q.printLatex() + "\\)^2 + " + P.koeff[2].printLatex() + " \\cdot " + c2.printLatex();
+        tafel = tafel + "\n= " + P.koeff[2].printLatex() + " \\cdot (x + " + q.printLatex() + "\\)^2 + " + (P.koeff[2].mulReturn(c2)).printLatex();
+        Ausgabetext.tafeltext.Add(tafel);
         return Ausgabetext;
     }
     public static AnaSolver NullstellenQuadErgaenzung(Sammelobjekt sammel)
@@ -833,14 +833,14 @@ public class AnaSolver : Solver
         Ausgabetext.lehrertext.Add(bringe_alles_rechte_seite);
         Faktor y2 = y.mulReturn(-1);
         y2.div(P.koeff[2]);
-        string spoop = "\n" + P.koeff[2].printLatex() + " \\cdot (x + " + x.printLatex() + "\\)^2 + " + y.printLatex() + " = 0";
-        spoop = spoop + "\n\\Leftrightarrow (x + " + x.printLatex() + "\\)^2 = \\frac{" + y.mulReturn(-1).printLatex() + "}{" + P.koeff[2].printLatex() + "}";
-        spoop = spoop + "\n\\Leftrightarrow (x + " + x.printLatex() + "\\)^2 = " + y2.printLatex();
-        Ausgabetext.tafeltext.Add(spoop);
+        string tafel = "\n" + P.koeff[2].printLatex() + " \\cdot (x + " + x.printLatex() + "\\)^2 + " + y.printLatex() + " = 0";
+        tafel = tafel + "\n\\Leftrightarrow (x + " + x.printLatex() + "\\)^2 = \\frac{" + y.mulReturn(-1).printLatex() + "}{" + P.koeff[2].printLatex() + "}";
+        tafel = tafel + "\n\\Leftrightarrow (x + " + x.printLatex() + "\\)^2 = " + y2.printLatex();
+        Ausgabetext.tafeltext.Add(tafel);
         Ausgabetext.lehrertext.Add(Jetzt_wurzel_ziehen);
-        spoop = "\n(x + " + x.printLatex() + "\\)^2 = " + y2.printLatex();
-        spoop = spoop + "\n\\Leftrightarrow x + " + x.printLatex() + " = " + "\\pm\\sqrt{" + y2.printLatex() + "}";
-        Ausgabetext.tafeltext.Add(spoop);
+        tafel = "\n(x + " + x.printLatex() + "\\)^2 = " + y2.printLatex();
+        tafel = tafel + "\n\\Leftrightarrow x + " + x.printLatex() + " = " + "\\pm\\sqrt{" + y2.printLatex() + "}";
+        Ausgabetext.tafeltext.Add(tafel);
         if (y2.kleinerNull())
         {
             Ausgabetext.tafeltext.Add(keine_nst);
@@ -858,9 +858,9 @@ public class AnaSolver : Solver
         Ausgabetext.lehrertext.Add(Jetzt_nst_ausrechnen);
         Faktor x1 = (x.mulReturn(-1)).addReturn(y2.getWurzel());
         Faktor x2 = (x.mulReturn(-1)).addReturn(y2.getWurzel().mulReturn(-1));
-        spoop = die_nst_sind + "\n\nx_1 = +\\sqrt{" + y2.printLatex() + "} - " + x.printLatex() + " = " + x1.printLatex();
-        spoop = spoop + "\n\nx_2 = -\\sqrt{" + y2.printLatex() + "} - " + x.printLatex() + " = " + x2.printLatex();
-        Ausgabetext.tafeltext.Add(spoop);
+        tafel = die_nst_sind + "\n\nx_1 = +\\sqrt{" + y2.printLatex() + "} - " + x.printLatex() + " = " + x1.printLatex();
+        tafel = tafel + "\n\nx_2 = -\\sqrt{" + y2.printLatex() + "} - " + x.printLatex() + " = " + x2.printLatex();
+        Ausgabetext.tafeltext.Add(tafel);
         return Ausgabetext;
     }
     public static AnaSolver Ableiten(Sammelobjekt sammel)
@@ -890,12 +890,12 @@ public class AnaSolver : Solver
             if (i == 1)
             {
                 Ausgabetext.lehrertext.Add(Entferne_das_x);
-                string spoop = "\n\nf^{\\ \\prime}(x) = " + final.printLatex();
+                string tafel = "\n\nf^{\\ \\prime}(x) = " + final.printLatex();
                 if (!Funk.koeff[0].gleichNull())
                 {
-                    spoop = spoop + "+...";
+                    tafel = tafel + "+...";
                 }
-                Ausgabetext.tafeltext.Add(s + spoop);
+                Ausgabetext.tafeltext.Add(s + tafel);
                 continue;
             }
             Ausgabetext.lehrertext.Add(Der_konstante_Summand);
@@ -940,36 +940,36 @@ public class AnaSolver : Solver
             s = entferneZeilenUmbruch(s);
             Ausgabetext.tafeltext.Add(s);
             Ausgabetext.lehrertext.Add(Betrachte_nur_nst_in_Intervall);
-            string szene = string.Empty;
+            string intervallTafel = string.Empty;
             for (int i = 0; i < nst.Count; i++)
             {
-                szene = szene + startf.printLatex();
+                intervallTafel = intervallTafel + startf.printLatex();
                 if (nst[i].groesser(startf))
                 {
-                    szene = szene + " < " + nst[i].printLatex();
+                    intervallTafel = intervallTafel + " < " + nst[i].printLatex();
                 }
                 else
                 {
-                    szene = szene + " \\geq " + nst[i].printLatex();
+                    intervallTafel = intervallTafel + " \\geq " + nst[i].printLatex();
                 }
                 if (nst[i].kleiner(endf))
                 {
-                    szene = szene + " < " + endf.printLatex();
+                    intervallTafel = intervallTafel + " < " + endf.printLatex();
                 }
                 else
                 {
-                    szene = szene + " \\geq " + endf.printLatex();
+                    intervallTafel = intervallTafel + " \\geq " + endf.printLatex();
                 }
                 if (nst[i].groesser(startf) && nst[i].kleiner(endf))
                 {
-                    szene = szene + " " + "\n\\Rightarrow x_" + (i + 1) + " = " + nst[i].printLatex() + " " + muss_beachtet_werden + "\n\n";
+                    intervallTafel = intervallTafel + " " + "\n\\Rightarrow x_" + (i + 1) + " = " + nst[i].printLatex() + " " + muss_beachtet_werden + "\n\n";
                     nststellen.Add(nst[i].toDezimal());
                     continue;
                 }
-                szene = szene + " \n\\Rightarrow x_" + (i + 1) + " = " + nst[i].printLatex() + " " + muss_nicht_beachtet_werden + "\n\n";
+                intervallTafel = intervallTafel + " \n\\Rightarrow x_" + (i + 1) + " = " + nst[i].printLatex() + " " + muss_nicht_beachtet_werden + "\n\n";
             }
-            szene = entferneZeilenUmbruch(szene);
-            Ausgabetext.tafeltext.Add(szene);
+            intervallTafel = entferneZeilenUmbruch(intervallTafel);
+            Ausgabetext.tafeltext.Add(intervallTafel);
         }
         Ausgabetext.lehrertext.Add(nun_muss_f_integriert_werden);
         Polynom P2 = P.integral();
@@ -1003,37 +1003,37 @@ public class AnaSolver : Solver
             }
             s = s + " + \\vert " + "\\int_{" + nst2[nst2.Count - 1].printLatex() + "}^{" + endf.printLatex() + "}" + "f(x)dx \\vert";
             Ausgabetext.tafeltext.Add(s);
-            double FlaecheFlaeche = Math.Abs(P2.auswertenAnDouble(nst2[0].toDezimal()) - P2.auswertenAnDouble(startf.toDezimal()));
-            string aaa = "A = \\vert " + "F(" + nst2[0].printLatex() + ")-F(" + startf.printLatex() + ") \\vert";
+            double flaechenSumme = Math.Abs(P2.auswertenAnDouble(nst2[0].toDezimal()) - P2.auswertenAnDouble(startf.toDezimal()));
+            string flaechenTafel = "A = \\vert " + "F(" + nst2[0].printLatex() + ")-F(" + startf.printLatex() + ") \\vert";
             for (int i = 0; i < nst2.Count - 1; i++)
             {
                 if (i != 1 && i != 3)
                 {
-                    aaa = aaa + " ";
+                    flaechenTafel = flaechenTafel + " ";
                 }
-                FlaecheFlaeche += Math.Abs(P2.auswertenAnDouble(nst2[i + 1].toDezimal()) - P2.auswertenAnDouble(nst2[i].toDezimal()));
-                aaa = aaa + "+ \\vert " + "F(" + nst2[i + 1].printLatex() + ")-F(" + nst2[i].printLatex() + ") \\vert";
+                flaechenSumme += Math.Abs(P2.auswertenAnDouble(nst2[i + 1].toDezimal()) - P2.auswertenAnDouble(nst2[i].toDezimal()));
+                flaechenTafel = flaechenTafel + "+ \\vert " + "F(" + nst2[i + 1].printLatex() + ")-F(" + nst2[i].printLatex() + ") \\vert";
                 if (i == 0 || i == 2)
                 {
-                    aaa = aaa + "\n";
+                    flaechenTafel = flaechenTafel + "\n";
                 }
             }
-            if (aaa[aaa.Length - 1] != '\n')
+            if (flaechenTafel[flaechenTafel.Length - 1] != '\n')
             {
-                aaa = aaa + " ";
+                flaechenTafel = flaechenTafel + " ";
             }
-            aaa = aaa + "+ \\vert " + "F(" + endf.printLatex() + ")-F(" + nst2[nst2.Count - 1].printLatex() + ") \\vert";
-            FlaecheFlaeche += Math.Abs(P2.auswertenAnDouble(endf.toDezimal()) - P2.auswertenAnDouble(nst2[nst2.Count - 1].toDezimal()));
-            Faktor flaeche = new Faktor(FlaecheFlaeche, 1);
-            aaa = aaa + " = " + flaeche.printLatex();
-            Ausgabetext.tafeltext.Add(aaa);
+            flaechenTafel = flaechenTafel + "+ \\vert " + "F(" + endf.printLatex() + ")-F(" + nst2[nst2.Count - 1].printLatex() + ") \\vert";
+            flaechenSumme += Math.Abs(P2.auswertenAnDouble(endf.toDezimal()) - P2.auswertenAnDouble(nst2[nst2.Count - 1].toDezimal()));
+            Faktor flaeche = new Faktor(flaechenSumme, 1);
+            flaechenTafel = flaechenTafel + " = " + flaeche.printLatex();
+            Ausgabetext.tafeltext.Add(flaechenTafel);
             Ausgabetext.lehrertext.Add(mithilfe_unserer_Stammfunktion);
             return Ausgabetext;
         }
-        double FlaecheNichtFlaeche = Math.Abs(P2.auswertenAnDouble(endf.toDezimal()) - P2.auswertenAnDouble(startf.toDezimal()));
-        Faktor flaecheflaeche = new Faktor(FlaecheNichtFlaeche, 1);
+        double flaecheDezimal = Math.Abs(P2.auswertenAnDouble(endf.toDezimal()) - P2.auswertenAnDouble(startf.toDezimal()));
+        Faktor flaecheGesamt = new Faktor(flaecheDezimal, 1);
         Ausgabetext.lehrertext.Add(da_keine_Nst_beachtet);
-        Ausgabetext.tafeltext.Add("A = \\vert " + "\\int_{" + startf.printLatex() + "}^{" + endf.printLatex() + "}" + "f(x)dx \\vert\n" + "= \\vert F(" + endf.printLatex() + ")" + " - F(" + startf.printLatex() + ") \\vert = " + flaecheflaeche.printLatex());
+        Ausgabetext.tafeltext.Add("A = \\vert " + "\\int_{" + startf.printLatex() + "}^{" + endf.printLatex() + "}" + "f(x)dx \\vert\n" + "= \\vert F(" + endf.printLatex() + ")" + " - F(" + startf.printLatex() + ") \\vert = " + flaecheGesamt.printLatex());
         return Ausgabetext;
     }
     public static AnaSolver FlaecheZweiGraphen(Sammelobjekt sammel)
@@ -1052,13 +1052,13 @@ public class AnaSolver : Solver
             endf = sammel.faktoren[1];
         }
         string s = "Berechne die Fläche zwischen den\nbeiden Graphen der Funktionen";
-        string schte = "Die Fläche zwischen den Graphen der Funktionen g und h erhält man, indem man\nf(x) = g(x) - h(x) berechnet und die Fläche zwischen den Graphen der Funktion f und der x-Achse berechnet.";
+        string erklaerung = "Die Fläche zwischen den Graphen der Funktionen g und h erhält man, indem man\nf(x) = g(x) - h(x) berechnet und die Fläche zwischen den Graphen der Funktion f und der x-Achse berechnet.";
         AnaSolver Ausgabetext = new AnaSolver();
         string a = s + "\n" + "g(x) = " + P.printLatex() + "\n" + "h(x) = " + P2.printLatex() + "\n" + im_Intervall + " [" + startf.printLatex() + ", " + endf.printLatex() + "]";
         P2.subtrahieren(P);
-        a = a + "\n\n" + "f(x) = h(x) - g(x) = " + (P2).printLatex();
+        a = a + "\n\n" + "f(x) = h(x) - g(x) = " + P2.printLatex();
         Ausgabetext.tafeltext.Add(a);
-        Ausgabetext.lehrertext.Add(schte);
+        Ausgabetext.lehrertext.Add(erklaerung);
         Sammelobjekt sammeldasxachse = new Sammelobjekt();
         sammeldasxachse.polys[0] = P2;
         sammeldasxachse.faktoren[0] = startf;
@@ -1080,7 +1080,7 @@ public class AnaSolver : Solver
                 s = Faktor.mySubstring(s, 1, s.Length);
                 haveWeChangedIt = true;
             }
-            if (s.EndsWith(("\n")))
+            if (s.EndsWith("\n"))
             {
                 s = Faktor.mySubstring(s, 0, s.Length - 1);
                 haveWeChangedIt = true;
