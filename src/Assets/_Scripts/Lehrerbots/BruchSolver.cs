@@ -65,7 +65,7 @@ public class BruchSolver : Solver
 		Faktor zahl = sammel.faktoren[0];
 		float zahlAlsFloat = (float)zahl.toDezimal();
 		
-		BruchSolver this_ = new BruchSolver ();
+		BruchSolver solver = new BruchSolver ();
 		
 		string z = zahlAlsFloat.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		int index = z.IndexOf('.');
@@ -73,53 +73,47 @@ public class BruchSolver : Solver
 		
 		z = z.Replace(".", "");
 		
-		int zaehler = 0;
+		int zaehler = (int)double.Parse(z);
 		
-		try{
-			zaehler = (int)double.Parse(z);
-		}catch(Exception e) {
-			throw e;
-		}
+		solver.lehrertext.Add (BruchSolver.zaehle_stellen_hinter_komma);
+		solver.tafeltext.Add (BruchSolver.wandle_in_bruch+"\n\n"+zahlAlsFloat +"\n\n"+BruchSolver.anzahl_stellen_hinter_komma +"\n\n"+anzahlHinterKomma);
 		
-		this_.lehrertext.Add (BruchSolver.zaehle_stellen_hinter_komma);
-		this_.tafeltext.Add (BruchSolver.wandle_in_bruch+"\n\n"+zahlAlsFloat +"\n\n"+BruchSolver.anzahl_stellen_hinter_komma +"\n\n"+anzahlHinterKomma);
+		solver.lehrertext.Add(als_zaehler_nehmen_wir);
+		solver.tafeltext.Add("\n" + Der_bruch_ist +"\n\n\\frac{"+zaehler+"}{"+((int)Mathf.Pow(10, anzahlHinterKomma))+"}");
 		
-		this_.lehrertext.Add(als_zaehler_nehmen_wir);
-		this_.tafeltext.Add("\n" + Der_bruch_ist +"\n\n\\frac{"+zaehler+"}{"+((int)Mathf.Pow(10, anzahlHinterKomma))+"}");
-		
-		return this_;
+		return solver;
     }
 	public static BruchSolver BruchZuDezimal(Sammelobjekt sammel){
-		int zaehler = (int)sammel.z [0];
-		int nenner = (int)sammel.z [1];
+		int zaehler = sammel.z [0];
+		int nenner = sammel.z [1];
 		
-		BruchSolver this_ = new BruchSolver ();
+		BruchSolver solver = new BruchSolver ();
 		
 		string z = "" + nenner;
 		
 		int zehnerpotenz = (int)Mathf.Pow(10, z.Length);
 		
-		this_.tafeltext.Add (BruchSolver.wandle_in_dezimal + "\n\n" + printBruch(zaehler, nenner) + "\n\n" + BruchSolver.Loese + "\n" + nenner + " \\cdot x = " + zehnerpotenz);
-		this_.lehrertext.Add(bruch_zu_zehnerpotenz);
-		this_.lehrertext.Add(nach_x_aufloesen);
+		solver.tafeltext.Add (BruchSolver.wandle_in_dezimal + "\n\n" + printBruch(zaehler, nenner) + "\n\n" + BruchSolver.Loese + "\n" + nenner + " \\cdot x = " + zehnerpotenz);
+		solver.lehrertext.Add(bruch_zu_zehnerpotenz);
+		solver.lehrertext.Add(nach_x_aufloesen);
 		float erweitereBruchX = ((float)zehnerpotenz) / ((float)nenner);
-		this_.tafeltext.Add("\n" + nenner+" \\cdot x = " + zehnerpotenz +" \\vert :" + nenner + "\n\n\\Leftrightarrow x = " + printBruch(zehnerpotenz, nenner) + "\n\n\\Leftrightarrow x = "+ System.Math.Round(erweitereBruchX, 6));
+		solver.tafeltext.Add("\n" + nenner+" \\cdot x = " + zehnerpotenz +" \\vert :" + nenner + "\n\n\\Leftrightarrow x = " + printBruch(zehnerpotenz, nenner) + "\n\n\\Leftrightarrow x = "+ System.Math.Round(erweitereBruchX, 6));
 		
 		
 		
-		this_.lehrertext.Add(jetzt_bruch_erweitern);
+		solver.lehrertext.Add(jetzt_bruch_erweitern);
 		float erweitereBruchY = zaehler * erweitereBruchX;
-		this_.tafeltext.Add("\n" + printBruch(zaehler, nenner) + " = " + printBruch(zaehler, nenner) + " \\cdot " + printBruch(erweitereBruchX, erweitereBruchX) + " = " + printBruch(erweitereBruchY, (float)zehnerpotenz));
+		solver.tafeltext.Add("\n" + printBruch(zaehler, nenner) + " = " + printBruch(zaehler, nenner) + " \\cdot " + printBruch(erweitereBruchX, erweitereBruchX) + " = " + printBruch(erweitereBruchY, (float)zehnerpotenz));
 		
-		this_.lehrertext.Add(dezimalzahl_fertig);
+		solver.lehrertext.Add(dezimalzahl_fertig);
 		
-		this_.tafeltext.Add(printBruch(erweitereBruchY, (float)zehnerpotenz) + "\n\n" + die_dezimalzahl_ist + "\n\n" + erweitereBruchY/zehnerpotenz);
+		solver.tafeltext.Add(printBruch(erweitereBruchY, (float)zehnerpotenz) + "\n\n" + die_dezimalzahl_ist + "\n\n" + erweitereBruchY/zehnerpotenz);
 		
-		return this_;
+		return solver;
     }
 	public static BruchSolver GgtBerechnen(Sammelobjekt sammel){
-		int zaehler = (int) sammel.z[0];
-		int nenner = (int) sammel.z[1];
+		int zaehler = sammel.z[0];
+		int nenner = sammel.z[1];
 		
 		if(zaehler == 0) {
 			zaehler = 1;
@@ -128,7 +122,7 @@ public class BruchSolver : Solver
 			nenner = 1;
 		}
 		
-		BruchSolver this_ = new BruchSolver();
+		BruchSolver solver = new BruchSolver();
 		int zwischenspeicher = 0;
 		
 		if(zaehler < nenner){
@@ -136,8 +130,8 @@ public class BruchSolver : Solver
 			zaehler = nenner;
 			nenner = zwischenspeicher;
 		}
-		this_.lehrertext.Add(Wir_teilen);
-		this_.tafeltext.Add(Berechne_Ggt + "\nz_1 = " + zaehler + ", z_2 = " + nenner);
+		solver.lehrertext.Add(Wir_teilen);
+		solver.tafeltext.Add(Berechne_Ggt + "\nz_1 = " + zaehler + ", z_2 = " + nenner);
 		
 		List<int> teiler = new List<int>();
 		
@@ -150,8 +144,8 @@ public class BruchSolver : Solver
 					sprache = "Our two numbers are both divisible by "+i+". We divide our two numbers by " + i + " and keep " + i + " in mind.";
 				}
 				
-				this_.tafeltext.Add(zaehler +" : "+i+" = "+zaehler/i +"\n\n"+nenner+" : "+i+" = "+nenner/i);
-				this_.lehrertext.Add(sprache);
+				solver.tafeltext.Add(zaehler +" : "+i+" = "+zaehler/i +"\n\n"+nenner+" : "+i+" = "+nenner/i);
+				solver.lehrertext.Add(sprache);
 				
 				zaehler = zaehler/i;
 				nenner = nenner/i;
@@ -163,7 +157,7 @@ public class BruchSolver : Solver
 		
 		
 		
-		if(this_.lehrertext.Count > 1){
+		if(solver.lehrertext.Count > 1){
 			int ergebnis = 1;
 			
 			string z = Der_ggT_ist_ + "\n";
@@ -181,24 +175,24 @@ public class BruchSolver : Solver
 			z += " = " + ergebnis;
 			
 			
-			this_.tafeltext.Add(z);
+			solver.tafeltext.Add(z);
 			
-			this_.lehrertext.Add(Nun_keine_Zahlen_mehr);
+			solver.lehrertext.Add(Nun_keine_Zahlen_mehr);
 		}else{
-			this_.lehrertext.Add(Einzige_gemeinsame_Teiler);
-			this_.tafeltext.Add(ggT_ist_1);
+			solver.lehrertext.Add(Einzige_gemeinsame_Teiler);
+			solver.tafeltext.Add(ggT_ist_1);
 			
 		}
 		
-		return this_;
+		return solver;
 		
     }
 	public static BruchSolver KgvBerechnen (Sammelobjekt sammel){
 		
-		int zaehler = (int) sammel.z[0];
-		int nenner = (int) sammel.z[1];
+		int zaehler = sammel.z[0];
+		int nenner = sammel.z[1];
 		
-		BruchSolver this_ = new BruchSolver();
+		BruchSolver solver = new BruchSolver();
 		int zwischenspeicher = 0;
 		
 		if(zaehler < nenner){
@@ -207,67 +201,67 @@ public class BruchSolver : Solver
 			nenner = zwischenspeicher;
 		}
 		
-		this_.tafeltext.Add(Berechne_Kgv + "\nz_1 = " + zaehler + ", z_2 = " + nenner);
+		solver.tafeltext.Add(Berechne_Kgv + "\nz_1 = " + zaehler + ", z_2 = " + nenner);
 		
-		this_.lehrertext.Add(Berechne_zuerst_ggT);
+		solver.lehrertext.Add(Berechne_zuerst_ggT);
 		
 		int ggt = Faktor.ggT(zaehler, nenner);
 		BruchSolver dieser = GgtBerechnen(sammel);
 		
-		this_.lehrertext.AddRange(dieser.lehrertext);
-		this_.tafeltext.AddRange(dieser.tafeltext);
+		solver.lehrertext.AddRange(dieser.lehrertext);
+		solver.tafeltext.AddRange(dieser.tafeltext);
 		
 		
 		int kgv = (zaehler*nenner)/ggt;
 		
-		this_.tafeltext.Add(Das_Kgv_ist + "\n\n\\frac{"+zaehler+" \\cdot "+nenner+"}{"+ggt+"} = "+kgv);
-		this_.lehrertext.Add(Mit_dem_Ggt);
+		solver.tafeltext.Add(Das_Kgv_ist + "\n\n\\frac{"+zaehler+" \\cdot "+nenner+"}{"+ggt+"} = "+kgv);
+		solver.lehrertext.Add(Mit_dem_Ggt);
 		
-		return this_;
+		return solver;
     }
 	public static BruchSolver Kuerzen (Sammelobjekt sammel){
-		int zaehler = (int) sammel.z[0];
-		int nenner = (int) sammel.z[1];
+		int zaehler = sammel.z[0];
+		int nenner = sammel.z[1];
 		
-		BruchSolver this_ = new BruchSolver();
+		BruchSolver solver = new BruchSolver();
 		
 		int ggt = Faktor.ggT(System.Math.Abs(zaehler), System.Math.Abs(nenner));
 		
 		int gewZaehler = zaehler / ggt;
 		int gewNenner = nenner / ggt;
 		
-		this_.tafeltext.Add(Kuerze_den_Bruch + "\n\n" + printBruch(zaehler, nenner));
+		solver.tafeltext.Add(Kuerze_den_Bruch + "\n\n" + printBruch(zaehler, nenner));
 		
-		this_.lehrertext.Add(Finde_Zahlen);
+		solver.lehrertext.Add(Finde_Zahlen);
 		
 		int zaehlerBackup = zaehler;
 		int nennerBackup = nenner;
 		
 		for(int e = 0; e < 10; e++){
 		
-			bool warHier = false;
+			bool geteilt = false;
 			for(int i = 2; i <= System.Math.Min(System.Math.Abs(zaehler), System.Math.Abs(nenner)); i ++){
 				if(zaehler%i == 0 && nenner%i == 0){
 					
 					
 					
-					this_.tafeltext.Add(printBruch(zaehler, nenner) + " = \\frac{" + zaehler +" : " + i + "}{" + nenner + " : " + i + "} = " 
+					solver.tafeltext.Add(printBruch(zaehler, nenner) + " = \\frac{" + zaehler +" : " + i + "}{" + nenner + " : " + i + "} = " 
 						+ printBruch(zaehler/i, nenner/i));
 					
-					this_.lehrertext.Add(Teile_zaehler_und_nenner_durch_ + i+".");
+					solver.lehrertext.Add(Teile_zaehler_und_nenner_durch_ + i+".");
 					
 					
 					zaehler = zaehler/i;
 					nenner = nenner/i;
 					
-					warHier = true;
+					geteilt = true;
 					
 					i = 1;
 					continue;
 				}
 			}
 			
-			if(warHier){
+			if(geteilt){
 				continue;
 			}
 			
@@ -277,66 +271,66 @@ public class BruchSolver : Solver
 					zaehler = -1 * zaehler;
 					nenner = -1 * nenner;
 				}
-				this_.tafeltext.Add(Der_gekuerzte_Bruch_ist + "\n" + printBruch(zaehler, nenner));
+				solver.tafeltext.Add(Der_gekuerzte_Bruch_ist + "\n" + printBruch(zaehler, nenner));
 				
-				if(this_.lehrertext.Count > 1){
-					this_.lehrertext.Add(Nun_ist_gekuerzt);
+				if(solver.lehrertext.Count > 1){
+					solver.lehrertext.Add(Nun_ist_gekuerzt);
 				
 				}else{
-					this_.lehrertext.Add(ist_schon_gekuerzt);
+					solver.lehrertext.Add(ist_schon_gekuerzt);
 				}
 				
-				return this_;
+				return solver;
 			}else{
-				this_.lehrertext.Clear();
-				this_.tafeltext.Clear();
+				solver.lehrertext.Clear();
+				solver.tafeltext.Clear();
 				break;
 			}
 
 		}
 		
 		
-		this_.tafeltext.Add(Kuerze_den_Bruch + "\n\n" + printBruch(zaehler, nenner));
+		solver.tafeltext.Add(Kuerze_den_Bruch + "\n\n" + printBruch(zaehler, nenner));
 		
-		this_.lehrertext.Add(Berechne_zuerst_ggt_von_nenner_und_zaehler);
+		solver.lehrertext.Add(Berechne_zuerst_ggt_von_nenner_und_zaehler);
 		
-		Sammelobjekt ggtException = new Sammelobjekt();
-		ggtException.z[0] = System.Math.Abs(zaehler);
-		ggtException.z[1] = System.Math.Abs(nenner);
+		Sammelobjekt ggtSammel = new Sammelobjekt();
+		ggtSammel.z[0] = System.Math.Abs(zaehler);
+		ggtSammel.z[1] = System.Math.Abs(nenner);
 		
-		BruchSolver dieser = GgtBerechnen(ggtException);
+		BruchSolver dieser = GgtBerechnen(ggtSammel);
 		
-		this_.lehrertext.AddRange(dieser.lehrertext);
-		this_.tafeltext.AddRange(dieser.tafeltext);
+		solver.lehrertext.AddRange(dieser.lehrertext);
+		solver.tafeltext.AddRange(dieser.tafeltext);
 		
-		this_.tafeltext.Add(Der_gekuerzte_Bruch_ist + "\n\n\\frac{" + zaehler +" : " + ggt + "}{" 
+		solver.tafeltext.Add(Der_gekuerzte_Bruch_ist + "\n\n\\frac{" + zaehler +" : " + ggt + "}{" 
 			+ nenner + " : " + ggt + "} = " 
 			+ printBruch(zaehler/ggt, nenner/ggt));
 		
-		this_.lehrertext.Add(Den_gekurzten_erhaelt_man);
+		solver.lehrertext.Add(Den_gekurzten_erhaelt_man);
 		
-		return this_;
+		return solver;
 	}
 	public static BruchSolver Addieren (Sammelobjekt sammel){
 		
-		int zaehler = (int) sammel.z[0];
-		int nenner = (int) sammel.z[1];
-		int zaehler2 = (int) sammel.z[2];
-		int nenner2 = (int) sammel.z[3];
+		int zaehler = sammel.z[0];
+		int nenner = sammel.z[1];
+		int zaehler2 = sammel.z[2];
+		int nenner2 = sammel.z[3];
 		
-		BruchSolver this_ = new BruchSolver();
+		BruchSolver solver = new BruchSolver();
 		
-		this_.tafeltext.Add(Berechne_ + printBruch(zaehler, nenner) + " + " + printBruch(zaehler2, nenner2) + ":\n\n" + 
+		solver.tafeltext.Add(Berechne_ + printBruch(zaehler, nenner) + " + " + printBruch(zaehler2, nenner2) + ":\n\n" + 
 					"\\frac{"+zaehler+" \\cdot "+nenner2+"}{"+nenner+" \\cdot "+nenner2+"} = " 
 					+ printBruch(zaehler*nenner2, nenner*nenner2)
 					+ "\n\n" + "\\frac{"+zaehler2+" \\cdot "+nenner+"}{"+nenner2+" \\cdot "+nenner+"} = " 
 					+ printBruch(zaehler2*nenner, nenner2*nenner));
 		
-		this_.lehrertext.Add(Auf_gleichen_Nenner_bringen);
+		solver.lehrertext.Add(Auf_gleichen_Nenner_bringen);
 		
-		this_.tafeltext.Add("\n\n" + printBruch(zaehler, nenner) + " + " + printBruch(zaehler2, nenner2) + " = " + printBruch(zaehler*nenner2, nenner*nenner2) + " + " + printBruch(zaehler2*nenner, nenner2*nenner) + " = " + printBruch(zaehler*nenner2+zaehler2*nenner, nenner2*nenner));
+		solver.tafeltext.Add("\n\n" + printBruch(zaehler, nenner) + " + " + printBruch(zaehler2, nenner2) + " = " + printBruch(zaehler*nenner2, nenner*nenner2) + " + " + printBruch(zaehler2*nenner, nenner2*nenner) + " = " + printBruch(zaehler*nenner2+zaehler2*nenner, nenner2*nenner));
 		
-		this_.lehrertext.Add(Addiere_nun_Zaehler);
+		solver.lehrertext.Add(Addiere_nun_Zaehler);
 		
 		Sammelobjekt kuerzung = new Sammelobjekt();
 		kuerzung.z[0] = zaehler*nenner2+zaehler2*nenner;
@@ -344,32 +338,32 @@ public class BruchSolver : Solver
 		
 		BruchSolver dieser = Kuerzen(kuerzung);
 		
-		this_.tafeltext.AddRange(dieser.tafeltext);
-		this_.lehrertext.AddRange(dieser.lehrertext);
+		solver.tafeltext.AddRange(dieser.tafeltext);
+		solver.lehrertext.AddRange(dieser.lehrertext);
 		
 		
-		return this_;
+		return solver;
     }
 	public static BruchSolver Subtrahieren (Sammelobjekt sammel){
 		
-		int zaehler = (int) sammel.z[0];
-		int nenner = (int) sammel.z[1];
-		int zaehler2 = (int) sammel.z[2];
-		int nenner2 = (int) sammel.z[3];
+		int zaehler = sammel.z[0];
+		int nenner = sammel.z[1];
+		int zaehler2 = sammel.z[2];
+		int nenner2 = sammel.z[3];
 		
-		BruchSolver this_ = new BruchSolver();
+		BruchSolver solver = new BruchSolver();
 		
-		this_.tafeltext.Add(Berechne_ + printBruch(zaehler, nenner) + " - " + printBruch(zaehler2, nenner2) + ":\n\n" + 
+		solver.tafeltext.Add(Berechne_ + printBruch(zaehler, nenner) + " - " + printBruch(zaehler2, nenner2) + ":\n\n" + 
 					"\\frac{"+zaehler+" \\cdot "+nenner2+"}{"+nenner+" \\cdot "+nenner2+"} = " 
 					+ printBruch(zaehler*nenner2, nenner*nenner2)
 					+ "\n\n" + "\\frac{"+zaehler2+" \\cdot "+nenner+"}{"+nenner2+" \\cdot "+nenner+"} = " 
 					+ printBruch(zaehler2*nenner, nenner2*nenner));
 		
-		this_.lehrertext.Add(Auf_gleichen_Nenner_bringen);
+		solver.lehrertext.Add(Auf_gleichen_Nenner_bringen);
 		
-		this_.tafeltext.Add("\n\n" + printBruch(zaehler, nenner) + " - " + printBruch(zaehler2, nenner2) + " = " + printBruch(zaehler*nenner2, nenner*nenner2) + " - " + printBruch(zaehler2*nenner, nenner2*nenner) + " = " + printBruch(zaehler*nenner2-zaehler2*nenner, nenner2*nenner));
+		solver.tafeltext.Add("\n\n" + printBruch(zaehler, nenner) + " - " + printBruch(zaehler2, nenner2) + " = " + printBruch(zaehler*nenner2, nenner*nenner2) + " - " + printBruch(zaehler2*nenner, nenner2*nenner) + " = " + printBruch(zaehler*nenner2-zaehler2*nenner, nenner2*nenner));
 		
-		this_.lehrertext.Add(Subtrahiere_nun_Zaehler);
+		solver.lehrertext.Add(Subtrahiere_nun_Zaehler);
 		
 		Sammelobjekt kuerzung = new Sammelobjekt();
 		kuerzung.z[0] = zaehler*nenner2-zaehler2*nenner;
@@ -377,28 +371,28 @@ public class BruchSolver : Solver
 		
 		BruchSolver dieser = Kuerzen(kuerzung);
 		
-		this_.tafeltext.AddRange(dieser.tafeltext);
-		this_.lehrertext.AddRange(dieser.lehrertext);
+		solver.tafeltext.AddRange(dieser.tafeltext);
+		solver.lehrertext.AddRange(dieser.lehrertext);
 		
 		
-		return this_;
+		return solver;
 		
 		}
 	public static BruchSolver Multiplizieren (Sammelobjekt sammel){
 		
-		int zaehler = (int) sammel.z[0];
-		int nenner = (int) sammel.z[1];
-		int zaehler2 = (int) sammel.z[2];
-		int nenner2 = (int) sammel.z[3];
+		int zaehler = sammel.z[0];
+		int nenner = sammel.z[1];
+		int zaehler2 = sammel.z[2];
+		int nenner2 = sammel.z[3];
 		
-		BruchSolver this_ = new BruchSolver();
+		BruchSolver solver = new BruchSolver();
 		
-		this_.tafeltext.Add(Berechne_ + printBruch(zaehler, nenner) + " \\cdot " + printBruch(zaehler2, nenner2) + ":\n\n" +
+		solver.tafeltext.Add(Berechne_ + printBruch(zaehler, nenner) + " \\cdot " + printBruch(zaehler2, nenner2) + ":\n\n" +
 			printBruch(zaehler, nenner) + " \\cdot " + printBruch(zaehler2, nenner2) + " = " +
 			"\\frac{"+zaehler+" \\cdot "+zaehler2+"}{"+nenner+" \\cdot "+nenner2+"} = " +
 			printBruch(zaehler * zaehler2, nenner * nenner2));
 		
-		this_.lehrertext.Add(Mult_Zaehler_und_Nenner);
+		solver.lehrertext.Add(Mult_Zaehler_und_Nenner);
 		
 		Sammelobjekt kuerzung = new Sammelobjekt();
 		kuerzung.z[0] = zaehler*zaehler2;
@@ -406,25 +400,25 @@ public class BruchSolver : Solver
 		
 		BruchSolver dieser = Kuerzen(kuerzung);
 		
-		this_.lehrertext.AddRange(dieser.lehrertext);
-		this_.tafeltext.AddRange(dieser.tafeltext);
+		solver.lehrertext.AddRange(dieser.lehrertext);
+		solver.tafeltext.AddRange(dieser.tafeltext);
 		
-		return this_;
+		return solver;
     }
 	public static BruchSolver Dividieren (Sammelobjekt sammel){
 		
-		int zaehler = (int) sammel.z[0];
-		int nenner = (int) sammel.z[1];
-		int zaehler2 = (int) sammel.z[2];
-		int nenner2 = (int) sammel.z[3];
+		int zaehler = sammel.z[0];
+		int nenner = sammel.z[1];
+		int zaehler2 = sammel.z[2];
+		int nenner2 = sammel.z[3];
 		
-		BruchSolver this_ = new BruchSolver();
+		BruchSolver solver = new BruchSolver();
 		
-		this_.tafeltext.Add(Berechne_ + printBruch(zaehler, nenner) + " : " + printBruch(zaehler2, nenner2) + ":\n\n" +
+		solver.tafeltext.Add(Berechne_ + printBruch(zaehler, nenner) + " : " + printBruch(zaehler2, nenner2) + ":\n\n" +
 			printBruch(zaehler, nenner) + " : " + printBruch(zaehler2, nenner2) + " = " +
 			printBruch(zaehler, nenner) + " \\cdot " + printBruch(nenner2, zaehler2));
 		
-		this_.lehrertext.Add(Vertausche_Zaehler_und_Nenner);
+		solver.lehrertext.Add(Vertausche_Zaehler_und_Nenner);
 		
 		Sammelobjekt mult = new Sammelobjekt();
 		mult.z[0] = zaehler;
@@ -434,10 +428,10 @@ public class BruchSolver : Solver
 		
 		BruchSolver dieser = Multiplizieren(mult);
 		
-		this_.lehrertext.AddRange(dieser.lehrertext);
-		this_.tafeltext.AddRange(dieser.tafeltext);
+		solver.lehrertext.AddRange(dieser.lehrertext);
+		solver.tafeltext.AddRange(dieser.tafeltext);
 		
-		return this_;
+		return solver;
     }
 	private static string printBruch(int a, int b){
 		return "\\frac{"+a+"}{"+b+"}";
