@@ -106,38 +106,38 @@ public class PolyEingabe : MonoBehaviour{
 		s = s.Replace (" \\cdot ", string.Empty);
 		s = s.Replace (" + ", "+");
 		s = s.Replace (" - ", "+-");
-		string[] sa = s.Split(new char[]{'+'});
+		string[] summanden = s.Split(new char[]{'+'});
 
-		for(int i=0; i<sa.Length; i++) {
-            if (sa[i].Length == 0 || sa[i].Equals(" ") || sa[i].Equals("  "))
+		for(int i=0; i<summanden.Length; i++) {
+            if (summanden[i].Length == 0 || summanden[i].Equals(" ") || summanden[i].Equals("  "))
             {
                 continue;
             }
 			int potenz = 0;
-			if(sa[i].Contains("-x")) {
-				sa[i] = sa[i].Replace("-x", "-1x");
+			if(summanden[i].Contains("-x")) {
+				summanden[i] = summanden[i].Replace("-x", "-1x");
 			}
-			if(sa[i].Contains("x^{5}")) {
+			if(summanden[i].Contains("x^{5}")) {
 				potenz = 5;
-				sa[i] = sa[i].Replace("x^{5}", string.Empty);
-			} else if(sa[i].Contains("x^{4}")) {
+				summanden[i] = summanden[i].Replace("x^{5}", string.Empty);
+			} else if(summanden[i].Contains("x^{4}")) {
 				potenz = 4;
-				sa[i] = sa[i].Replace("x^{4}", string.Empty);
-			} else if(sa[i].Contains("x^{3}")) {
+				summanden[i] = summanden[i].Replace("x^{4}", string.Empty);
+			} else if(summanden[i].Contains("x^{3}")) {
 				potenz = 3;
-				sa[i] = sa[i].Replace("x^{3}", string.Empty);
-			} else if(sa[i].Contains("x^{2}")) {
+				summanden[i] = summanden[i].Replace("x^{3}", string.Empty);
+			} else if(summanden[i].Contains("x^{2}")) {
 				potenz = 2;
-				sa[i] = sa[i].Replace("x^{2}", string.Empty);
-			} else if(sa[i].Contains("x")) {
+				summanden[i] = summanden[i].Replace("x^{2}", string.Empty);
+			} else if(summanden[i].Contains("x")) {
 				potenz = 1;
-				sa[i] = sa[i].Replace("x", string.Empty);
+				summanden[i] = summanden[i].Replace("x", string.Empty);
 			}
 			try {
-				if(potenz > 0 && sa[i].Length == 0) {
-					sa[i] = "1";
+				if(potenz > 0 && summanden[i].Length == 0) {
+					summanden[i] = "1";
 				}
-                koeff[potenz] = koeff[potenz].addReturn(new Faktor(sa[i]));
+                koeff[potenz] = koeff[potenz].addReturn(new Faktor(summanden[i]));
 			} catch (Exception) {
                 texdrawFehler.text = fehlermeldung;
                 return;
