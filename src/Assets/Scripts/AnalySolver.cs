@@ -17,10 +17,10 @@ public class AnalySolver : Solver
         AnalySolver solver = new AnalySolver();
 
         //Ausrechnen der länge  von P
-        float ergabnis = Mathf.Sqrt(P.x * P.x + P.y * P.y + P.z * P.z);
+        float ergebnis = Mathf.Sqrt(P.x * P.x + P.y * P.y + P.z * P.z);
 
         solver.lehrertext.Add(Quadriere_Eintraege);
-        solver.tafeltext.Add(Berechne_Laenge + "\nP\\vec = " + printVektor(P) + ("\n\n" +Die_Laenge_ist + "\n\n\\sqrt{" + P.x + "^2 + " + P.y + "^2 + " + P.z + "^2} \\approx ") + ergabnis);
+        solver.tafeltext.Add(Berechne_Laenge + "\nP\\vec = " + printVektor(P) + ("\n\n" +Die_Laenge_ist + "\n\n\\sqrt{" + P.x + "^2 + " + P.y + "^2 + " + P.z + "^2} \\approx ") + ergebnis);
 
         return solver;
     }
@@ -286,15 +286,15 @@ public class AnalySolver : Solver
         sammel2.p[0] = richtVekG;
         sammel2.p[1] = richtVekH;
 
-        AnalySolver europa = VektorenAufVielfachheitPruefen(sammel2);
+        AnalySolver vielfachheit = VektorenAufVielfachheitPruefen(sammel2);
 
-        solver.tafeltext.AddRange(europa.tafeltext);
-        solver.lehrertext.AddRange(europa.lehrertext);
+        solver.tafeltext.AddRange(vielfachheit.tafeltext);
+        solver.lehrertext.AddRange(vielfachheit.lehrertext);
 
         //Sind diese keine Vielfache, enthält die letzte Zeile \\not{=}
-        bool einbezug = solver.tafeltext[solver.tafeltext.Count - 1].Contains("\\not{=}");
+        bool keineVielfachen = solver.tafeltext[solver.tafeltext.Count - 1].Contains("\\not{=}");
 
-        if (!einbezug)
+        if (!keineVielfachen)
         {
             solver.lehrertext.Add(Da_Richtungsvektoren_Vielfache_sind);
             solver.tafeltext.Add(Wenn_Stutzvektor_auf_zweiter_Geraden_liegt);
@@ -303,10 +303,10 @@ public class AnalySolver : Solver
             sammel4.p[0] = stützVekH;
             sammel4.p[1] = stützVekG;
             sammel4.p[2] = richtVekG;
-            AnalySolver europa2 = PunktprobeGerade(sammel4);//Prüft ob der Stützvektor der einen Geraden in der anderen Liegt
+            AnalySolver punktprobe = PunktprobeGerade(sammel4);//Prüft ob der Stützvektor der einen Geraden in der anderen Liegt
 
-            solver.lehrertext.AddRange(europa2.lehrertext);
-            solver.tafeltext.AddRange(europa2.tafeltext);
+            solver.lehrertext.AddRange(punktprobe.lehrertext);
+            solver.tafeltext.AddRange(punktprobe.tafeltext);
 
             //Hier soll der Unterschied zwischen parralel und identisch gemacht werden
             if (solver.tafeltext[solver.tafeltext.Count - 1].Contains("\\not{=}"))
@@ -643,38 +643,38 @@ public class AnalySolver : Solver
         Vector3 RV = sammel.p[0];
         Vector3 GV = sammel.p[1];
 
-        AnalySolver europa = new AnalySolver();
+        AnalySolver solver = new AnalySolver();
 
         Vector3 PStich;
         Vector3 QStich;
 
         if (RV.x != 0 || GV.x != 0)
         {
-            europa.lehrertext.Add(Mult_P_mit_ersten_Eintrag_von_Q);
+            solver.lehrertext.Add(Mult_P_mit_ersten_Eintrag_von_Q);
             string tafeltext = Pruefe_auf_Vielfachheit + "\nP\\vec = " + printVektor(RV) + ", Q\\vec = " + printVektor(GV) + "\n\n";
             tafeltext += "{P^\\prime}^^\\rightarrow = " + GV.x + " \\cdot " + printVektor(RV) + " = " + printVektor(GV.x * RV);
-            europa.tafeltext.Add(tafeltext);
+            solver.tafeltext.Add(tafeltext);
             PStich = GV.x * RV;
 
-            europa.tafeltext.Add("{Q^\\prime}^^\\rightarrow = " + RV.x + " \\cdot " + printVektor(GV) + " = " + printVektor(RV.x * GV));
-            europa.lehrertext.Add(Mult_Q_mit_ersten_Eintrag_von_P);
+            solver.tafeltext.Add("{Q^\\prime}^^\\rightarrow = " + RV.x + " \\cdot " + printVektor(GV) + " = " + printVektor(RV.x * GV));
+            solver.lehrertext.Add(Mult_Q_mit_ersten_Eintrag_von_P);
             QStich = RV.x * GV;
         }
         else
         {
-            europa.lehrertext.Add(Mult_P_mit_zweiten_Eintrag_von_Q);
+            solver.lehrertext.Add(Mult_P_mit_zweiten_Eintrag_von_Q);
 
             string tafeltext = Pruefe_auf_Vielfachheit + "\nP\\vec = " + printVektor(RV) + ", Q\\vec = " + printVektor(GV) + "\n\n";
             tafeltext += "{P^\\prime}^^\\rightarrow = " + GV.y + " \\cdot " + printVektor(RV) + " = " + printVektor(GV.y * RV);
-            europa.tafeltext.Add(tafeltext);
+            solver.tafeltext.Add(tafeltext);
             PStich = GV.y * RV;
 
-            europa.tafeltext.Add("{Q^\\prime}^^\\rightarrow = " + RV.y + " \\cdot " + printVektor(GV) + " = " + printVektor(RV.y * GV));
-            europa.lehrertext.Add(Mult_Q_mit_zweiten_Eintrag_von_P);
+            solver.tafeltext.Add("{Q^\\prime}^^\\rightarrow = " + RV.y + " \\cdot " + printVektor(GV) + " = " + printVektor(RV.y * GV));
+            solver.lehrertext.Add(Mult_Q_mit_zweiten_Eintrag_von_P);
             QStich = RV.y * GV;
         }
 
-        europa.lehrertext.Add(Wenn_PStrich_gleich_QStrich);
+        solver.lehrertext.Add(Wenn_PStrich_gleich_QStrich);
 
         string tafeltext2 = "{P^\\prime }^^\\rightarrow = " + printVektor(PStich);
 
@@ -689,9 +689,9 @@ public class AnalySolver : Solver
             tafeltext2 += "\n\\Rightarrow " + P_und_Q_keine_Vielfache;
         }
 
-        europa.tafeltext.Add(tafeltext2);
+        solver.tafeltext.Add(tafeltext2);
 
-        return europa;
+        return solver;
     }
 
     public static AnalySolver GeradeAufstellen(Sammelobjekt sammel)
