@@ -347,12 +347,12 @@ public class Polynom {
         {
             if (koeff[1].gleichNull() && koeff[3].gleichNull())
             {
-                Polynom dummy = new Polynom();
-                dummy.koeff[2] = koeff[4].copy();
-                dummy.koeff[1] = koeff[2].copy();
-                dummy.koeff[0] = koeff[0].copy();
-                List<Faktor> dummLsg = dummy.getNullstellen();
-                foreach (Faktor a in dummLsg)
+                Polynom substPolynom = new Polynom();
+                substPolynom.koeff[2] = koeff[4].copy();
+                substPolynom.koeff[1] = koeff[2].copy();
+                substPolynom.koeff[0] = koeff[0].copy();
+                List<Faktor> substLsg = substPolynom.getNullstellen();
+                foreach (Faktor a in substLsg)
                 {
                     if (a.kleinerNull())
                     {
@@ -458,9 +458,9 @@ public class Polynom {
 
 		for(int i = 1; i < 6; i ++)
 		{
-			Faktor gf = f.posPotenzReturn(i);
-			gf.mul(koeff[i]);
-			erg.addieren(gf);
+			Faktor summand = f.posPotenzReturn(i);
+			summand.mul(koeff[i]);
+			erg.addieren(summand);
 		}
 
 		return erg;
