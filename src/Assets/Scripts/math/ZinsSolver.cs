@@ -14,25 +14,25 @@ public class ZinsSolver : Solver {
     public static ZinsSolver ProzentAusrechnen(Sammelobjekt sammel)
     {
     	float wert = (float) sammel.faktoren[0].toDezimal();
-    	int procent = (int) sammel.faktoren[1].toDezimal();
+    	int prozent = (int) sammel.faktoren[1].toDezimal();
 
-    	string tafel1 = "Berechne " + procent + "% von " + wert;
+    	string tafel1 = "Berechne " + prozent + "% von " + wert;
     	string lehrer1 = "Wir berechnen zunächst, wie viel 1% sind.";
     	string tafel2 = "1% sind";
     	string lehrer2 = "Wir teilen die Gesamtanzahl durch 100 um zu berechnen, wie viel 1% sind.";
 
-    	string lehrer3 = "Wir multiplizieren diese 1% mit " + procent + ".";
+    	string lehrer3 = "Wir multiplizieren diese 1% mit " + prozent + ".";
 
-    	string tafel3 = procent + "% von " + wert + " sind";
+    	string tafel3 = prozent + "% von " + wert + " sind";
 
     	if(!Application.systemLanguage.ToString().Equals("German"))
     	{
-    	 	tafel1 = "Calculate " + procent + "% of " + wert;
+    	 	tafel1 = "Calculate " + prozent + "% of " + wert;
     	 	lehrer1 = "First we calculate how much 1% is.";
     		tafel2 = "1% is";
     		lehrer2 = "We divide the total number by 100 to calculate how much 1% is.";
-    		lehrer3 = "We multiply this 1% by " + procent + ".";
-    		tafel3 = procent + "% of " + wert + " is";
+    		lehrer3 = "We multiply this 1% by " + prozent + ".";
+    		tafel3 = prozent + "% of " + wert + " is";
     	}
 
     	ZinsSolver erg = new ZinsSolver();
@@ -53,7 +53,7 @@ public class ZinsSolver : Solver {
 
     	//tafel3
     	erg.tafeltext.Add(tafel2 + " " + ausgabe1 + ".\n" + tafel3 + "\n\n" + ausgabe1
-    		+ " \\cdot " + procent + " = " + ausgabe1*procent);
+    		+ " \\cdot " + prozent + " = " + ausgabe1*prozent);
 
     	return erg;
     }
@@ -229,15 +229,15 @@ public class ZinsSolver : Solver {
 
     	erg.lehrertext.Add(lehrer1);
 
-    	float gra = (1+prozent/100f);
-    	float gra2 = Mathf.Pow(gra,jahre);
+    	float zinsfaktor = (1+prozent/100f);
+    	float zinsfaktorNachJahren = Mathf.Pow(zinsfaktor,jahre);
 
     	erg.tafeltext.Add(tafel1 + "\n\n(1 + \\frac{" + prozent + "}{100})^{" + jahre + "} = " 
-    		+ gra + "^{" + jahre + "} = " + gra2);
+    		+ zinsfaktor + "^{" + jahre + "} = " + zinsfaktorNachJahren);
 
     	erg.lehrertext.Add(lehrer2);
 
-    	erg.tafeltext.Add(tafel2 + "\n\n" + wert + " \\cdot " + gra2 + " = " + wert*gra2);
+    	erg.tafeltext.Add(tafel2 + "\n\n" + wert + " \\cdot " + zinsfaktorNachJahren + " = " + wert*zinsfaktorNachJahren);
 
 
     	return erg;
