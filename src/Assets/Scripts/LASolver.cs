@@ -248,19 +248,19 @@ public class LASolver
         loe.tafeltext.Add(Transponiere + "\nM = " + printMatrix(A) + "\n\n" + zeilen);
         loe.lehrertext.Add(Betrachte_Zeilen);
 
-        Faktor[][] Ts = new Faktor[A[0].Length][];
+        Faktor[][] MT = new Faktor[A[0].Length][];
 
         for(int i = 0; i < A[0].Length; i++)
         {
-            Ts[i] = new Faktor[A.Length];
+            MT[i] = new Faktor[A.Length];
             for(int j = 0; j < A.Length; j++)
             {
-                Ts[i][j] = A[j][i];
+                MT[i][j] = A[j][i];
             }
         }
         loe.lehrertext.Add(Schreibe_als_Spalte);
 
-        loe.tafeltext.Add(zeilen + "\n\nM^T = " + printMatrix(Ts));
+        loe.tafeltext.Add(zeilen + "\n\nM^T = " + printMatrix(MT));
 
         return loe;
     }
@@ -749,7 +749,7 @@ public class LASolver
             {
                 if (!M[i][j].gleichNull())
                 {
-                    string rfw = M[i][j].printLatex() + " \\cdot x_" + (j + 1);
+                    string tafelZeile = M[i][j].printLatex() + " \\cdot x_" + (j + 1);
                     string textLehrer = Wir_koennen_bereits_bekannte + (i + 1) + einsetzen_und_aufloesen;
 
                     Faktor tVar = M[i][M[i].Length - 1].copy();
@@ -761,29 +761,29 @@ public class LASolver
                         tVar.sub(M[i][k].mulReturn(XN[k]));
 
                         //var
-                        rfw += " + " + M[i][k].printLatex() + " \\cdot " + XN[k].printLatex();
+                        tafelZeile += " + " + M[i][k].printLatex() + " \\cdot " + XN[k].printLatex();
                     }
-                    rfw += " = " + M[i][M[i].Length - 1].printLatex() + "\n\\Leftrightarrow ";
+                    tafelZeile += " = " + M[i][M[i].Length - 1].printLatex() + "\n\\Leftrightarrow ";
 
-                    if (!rfw.Contains("+"))
+                    if (!tafelZeile.Contains("+"))
                     {
                         //keine singulären Werte hinten dran pappen
-                        rfw = string.Empty;
+                        tafelZeile = string.Empty;
                         textLehrer = In_Gleichung_ + (i + 1) + koennen_wir_leicht_aufloesen;
                     }
 
                     //finalisierung
-                    rfw += M[i][j].printLatex() + " \\cdot x_" + (j + 1) + " = " + tVar.printLatex();
+                    tafelZeile += M[i][j].printLatex() + " \\cdot x_" + (j + 1) + " = " + tVar.printLatex();
 
                     //aufloesen
                     tVar.div(M[i][j]);
 
                     //finalisierung2
-                    rfw += "\n\\Leftrightarrow x_" + (j + 1) + " = " + tVar.printLatex();
+                    tafelZeile += "\n\\Leftrightarrow x_" + (j + 1) + " = " + tVar.printLatex();
 
                     XN[j] = tVar.copy();
                     besetzt.Add(j); //um zu überprüfen, ob es eine unendlich große lö. gibt
-                    loe.tafeltext.Add(rfw);
+                    loe.tafeltext.Add(tafelZeile);
                     loe.lehrertext.Add(textLehrer);
 
                     break;  //nächste Zeile kann nur eine Variable enthalten
