@@ -937,10 +937,10 @@ public class DezimalSolver : Solver
 			string s = new string (sol [i]);
 
 			s = s.Replace (" ", "0");
-			int ss = (int)double.Parse (s);
-			sol1 += ss;
+			int teilprodukt = (int)double.Parse (s);
+			sol1 += teilprodukt;
 			sammel2.bFaktoren++;
-			sammel2.faktoren[i] = new Faktor(ss);
+			sammel2.faktoren[i] = new Faktor(teilprodukt);
 		}
 
 		if (sammel2.bFaktoren > 1) {
@@ -1111,13 +1111,13 @@ public class DezimalSolver : Solver
 			sol += subSolution;
 			sub = subSolution * (int)bDez;
 			comments = bDez + _passt_ + subSolution + mal_in_die + nextDividend + ".\n" + bDez + _mal_ + subSolution + _ist_ + sub+".";
-			string s4 = "" + sub;
-			string s5 = "";
-			for (int j = 0; j < history [history.Count - 1].Length-s4.Length;j++){
-				s5+=" ";
+			string subText = "" + sub;
+			string subZeile = "";
+			for (int j = 0; j < history [history.Count - 1].Length-subText.Length;j++){
+				subZeile+=" ";
 			}
-			s5+=sub;
-			history.Add(s5);
+			subZeile+=sub;
+			history.Add(subZeile);
 			erg.lehrertext.Add(comments);
 			erg.tafeltext.Add (TabelleDivi (d1Str,d2Str,sol,history));
 			i = start-1;
@@ -1158,13 +1158,13 @@ public class DezimalSolver : Solver
 				sol += subSolution;
 				sub = subSolution * (int)bDez;
 				comments = bDez + _passt_ + subSolution + mal_in_die + nextDividend + ".\n" + bDez + _mal_ + subSolution + _ist_ + sub+".";
-				string s4 = "" + sub;
-				string s5 = "";
-				for (int j = 0; j < history [history.Count - 1].Length - s4.Length; j++) {
-					s5 += " ";
+				string subText = "" + sub;
+				string subZeile = "";
+				for (int j = 0; j < history [history.Count - 1].Length - subText.Length; j++) {
+					subZeile += " ";
 				}
-				s5 += sub;
-				history.Add (s5);
+				subZeile += sub;
+				history.Add (subZeile);
 				erg.lehrertext.Add (comments);
 				erg.tafeltext.Add (TabelleDivi (d1Str,d2Str, sol, history));
 				goodDividend = nextDividend;
@@ -1317,13 +1317,13 @@ public class DezimalSolver : Solver
 			sol += subSolution;
 			sub = subSolution * (int)bDez;
 			comments = bDez + _passt_ + subSolution + mal_in_die + nextDividend + ".\n" + bDez + _mal_ + subSolution + _ist_ + sub+".";
-			string s4 = "" + sub;
-			string s5 = "";
-			for (int j = 0; j < history [history.Count - 1].Length-s4.Length;j++){
-				s5+=" ";
+			string subText = "" + sub;
+			string subZeile = "";
+			for (int j = 0; j < history [history.Count - 1].Length-subText.Length;j++){
+				subZeile+=" ";
 			}
-			s5+=sub;
-			history.Add(s5);
+			subZeile+=sub;
+			history.Add(subZeile);
 			erg.lehrertext.Add(comments);
 			erg.tafeltext.Add (TabelleDivi (d1Str,d2Str,sol,history));
 			i = start-1;
