@@ -142,9 +142,9 @@ public class manStartCan : MonoBehaviour {
 			SchalteAlleAus();
 			schwarzCan.gameObject.SetActive(true);
 
-			var s1 = s.Split('a');
+			var teile = s.Split('a');
 
-			Bestellung.StarteBestellung((int)double.Parse(s1[0]));
+			Bestellung.StarteBestellung((int)double.Parse(teile[0]));
 	
 			checkHardware();
 			Screen.orientation = ScreenOrientation.LandscapeRight;
@@ -247,10 +247,9 @@ public class manStartCan : MonoBehaviour {
 	//Nutzer schickt Nachricht ab, aber erst einmal nur ein Kommi
 	public void kommiAbgeschickt()
 	{
-		string s2 = "Hatekommentar";
-		var steps2 = new Dictionary<string, object>();
-		steps2.Add("Hatekommi", hateKommiInhalt.text);
-		UnityEngine.Analytics.Analytics.CustomEvent(s2, steps2);
+		var daten = new Dictionary<string, object>();
+		daten.Add("Hatekommi", hateKommiInhalt.text);
+		UnityEngine.Analytics.Analytics.CustomEvent("Hatekommentar", daten);
 		if (kommiSchickCounter == 0)
 		{
 			hateKommi.interactable = false;
@@ -268,10 +267,9 @@ public class manStartCan : MonoBehaviour {
 	public void ohneKommi()
 	{
 		PlayerPrefs.SetInt("Bewertung", sterne);
-		string s2 = "Bewertung";
-		var steps2 = new Dictionary<string, object>();
-		steps2.Add("Sterne", sterne);
-		UnityEngine.Analytics.Analytics.CustomEvent(s2, steps2);
+		var daten = new Dictionary<string, object>();
+		daten.Add("Sterne", sterne);
+		UnityEngine.Analytics.Analytics.CustomEvent("Bewertung", daten);
 
 		if (sterne > 3)
 		{
@@ -290,10 +288,9 @@ public class manStartCan : MonoBehaviour {
 	public void mitKommi()
 	{
 		PlayerPrefs.SetInt("Bewertung", sterne);
-		string s2 = "Bewertung";
-		var steps2 = new Dictionary<string, object>();
-		steps2.Add("Sterne", sterne);
-		UnityEngine.Analytics.Analytics.CustomEvent(s2, steps2);
+		var daten = new Dictionary<string, object>();
+		daten.Add("Sterne", sterne);
+		UnityEngine.Analytics.Analytics.CustomEvent("Bewertung", daten);
 
 		if (sterne > 3)
 		{
@@ -329,8 +326,7 @@ public class manStartCan : MonoBehaviour {
 	//Setzt Sterne nach bereits gesetztem Wert
 	public void SetzeSterne(int k)
 	{
-		int bewertung = 0;
-		bewertung = PlayerPrefs.GetInt("Bewertung");
+		int bewertung = PlayerPrefs.GetInt("Bewertung");
 		if(bewertung == 0)
 		{
 			bewertung = k;
