@@ -20,7 +20,7 @@ public class Faktor
 
     public Faktor(int zahl)
     {
-        zaehler = (double)zahl;
+        zaehler = zahl;
         nenner = 1;
     }
 
@@ -72,11 +72,7 @@ public class Faktor
 
     public Faktor copy()
     {
-        double copy1 = zaehler;
-        double copy2 = nenner;
-
-        Faktor returnFaktor = new Faktor(copy1, copy2);
-        return returnFaktor;
+        return new Faktor(zaehler, nenner);
     }
 
     #endregion
@@ -118,7 +114,7 @@ public class Faktor
 
     public void addieren(int ganzzahl)
     {
-        Faktor f = new Faktor((double)ganzzahl, 1);
+        Faktor f = new Faktor(ganzzahl, 1);
         addieren(f);
 
     }
@@ -188,7 +184,7 @@ public class Faktor
 
     public void mul(int ganzzahl)
     {
-        mul(new Faktor((double)ganzzahl, 1));
+        mul(new Faktor(ganzzahl, 1));
     }
 
     public void mul(double zahl)
@@ -212,7 +208,7 @@ public class Faktor
 
     public void div(int ganzzahl)
     {
-        Faktor divFaktor = new Faktor(1, (double)ganzzahl);
+        Faktor divFaktor = new Faktor(1, ganzzahl);
         mul(divFaktor);
     }
 
@@ -419,7 +415,7 @@ public class Faktor
         if (nenner != 1)
         {
             if ((int)nenner == nenner)
-                returnString = "\\frac{" + returnString + "}{" + System.Convert.ToString((int)nenner + "}");
+                returnString = "\\frac{" + returnString + "}{" + System.Convert.ToString((int)nenner) + "}";
             else returnString = "\\frac{" + returnString + "}{" + System.Convert.ToString(nenner) + "}";
         }
 
@@ -449,7 +445,7 @@ public class Faktor
             if (nenner != 1)
             {
                 if ((int)nenner == nenner)
-                    returnString = "\\frac{" + returnString + "}{" + System.Convert.ToString((int)nenner + "}");
+                    returnString = "\\frac{" + returnString + "}{" + System.Convert.ToString((int)nenner) + "}";
                 else returnString = "\\frac{" + returnString + "}{" + System.Convert.ToString(nenner) + "}";
             }
 
