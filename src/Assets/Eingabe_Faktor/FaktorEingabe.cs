@@ -45,7 +45,7 @@ public class FaktorEingabe : MonoBehaviour
         kommaText.text = komma;
     }
 
-    // Change mode based on deduction
+    // Change headline and number type based on the task
     public void ChangeModus(string s)
     {
         zahlText.text = string.Empty;

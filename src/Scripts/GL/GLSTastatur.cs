@@ -15,7 +15,7 @@ public class GLSTastatur : MonoBehaviour
 
     void TaskOnClick()
     {
-        if (name.Equals("bZeileMinus"))//Lässt die Aufrufsetzung der Gleichungen ändern.
+        if (name.Equals("bZeileMinus"))//Ändert die Anzahl der Gleichungen und Variablen.
         {
             if (eingabe.gleichungen > 1) { eingabe.gleichungen--; }
             eingabe.ChangeDimension();
