@@ -178,7 +178,7 @@ public class GeradeEingabe : MonoBehaviour
     }
 
     // Changes texts, entries and animation depending on
-    // the deduction it is used for
+    // the task it is used for
     public void ChangeModus()
     {
         this.geradeDran = 0;
