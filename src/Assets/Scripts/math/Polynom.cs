@@ -262,35 +262,35 @@ public class Polynom {
 			Faktor a = koeff[2];
 			Faktor b = koeff[1];
 
-			Faktor mitte1 = a.copy();
-			mitte1.mul(4);
-			mitte1.mul(koeff[0]);
+			Faktor vierAC = a.copy();
+			vierAC.mul(4);
+			vierAC.mul(koeff[0]);
 
-			Faktor mitte2 = b.copy();
-			mitte2.mul(b);
+			Faktor bQuadrat = b.copy();
+			bQuadrat.mul(b);
 
-			Faktor mitte3 = mitte2.copy();
-			mitte3.sub(mitte1);
+			Faktor diskriminante = bQuadrat.copy();
+			diskriminante.sub(vierAC);
 
-			if(mitte3.kleinerNull())
+			if(diskriminante.kleinerNull())
 			{
 				return erg;
 			}
-			else if(mitte3.gleichNull())
+			else if(diskriminante.gleichNull())
 			{
 				Faktor x12 = b.mulReturn(-1);
 				x12.div(a.mulReturn(2));
 				erg.Add(x12);
 			}
-			else if(mitte3.groesserNull())
+			else if(diskriminante.groesserNull())
 			{
 
 				Faktor x1 = b.mulReturn(-1);
-				x1.addieren(mitte3.getWurzel());
+				x1.addieren(diskriminante.getWurzel());
 				x1.div(a.mulReturn(2));
 
                 Faktor x2 = b.mulReturn(-1);
-				x2.addieren(mitte3.getWurzel().mulReturn(-1));
+				x2.addieren(diskriminante.getWurzel().mulReturn(-1));
 				x2.div(a.mulReturn(2));
 				
 				erg.Add(x1);
@@ -310,8 +310,7 @@ public class Polynom {
 						erg.Add(teiler);
 						break;
 					}
-					int onTheOtherSide = -1*i;
-					teiler = new Faktor(onTheOtherSide);
+					teiler = new Faktor(-1*i);
 					if(this.auswertenAn(teiler).gleichNull())
 					{
 						erg.Add(teiler);
@@ -331,12 +330,12 @@ public class Polynom {
 				Faktor factor = nullstelleDurchNewton();
 				if(factor != null)
 				{
-					bool istExtakt = factor.istBruch();
+					bool istExakt = factor.istBruch();
 					erg.Add(factor);
 					Polynom newSubPolynom = new Polynom();
 					newSubPolynom.koeff[0] = factor.mulReturn(-1);
 					newSubPolynom.koeff[1] = new Faktor(1);
-					if(istExtakt)
+					if(istExakt)
 					{
 						erg.AddRange(Polynom.polynomdivision(this,newSubPolynom).getNullstellen());
 					}
@@ -378,13 +377,13 @@ public class Polynom {
                     Debug.Log("Nullstelle zaehler: " + factor.zaehler);
                     Debug.Log("Nullstelle nenner: " + factor.nenner);
 
-                    bool istExtakt = factor.istBruch();
-                    Debug.Log("istExtakt: " + istExtakt);
+                    bool istExakt = factor.istBruch();
+                    Debug.Log("istExakt: " + istExakt);
                     erg.Add(factor);
                     Polynom newSubPolynom = new Polynom();
                     newSubPolynom.koeff[0] = factor.mulReturn(-1);
                     newSubPolynom.koeff[1] = new Faktor(1);
-                    if (istExtakt)
+                    if (istExakt)
                     {
                         erg.AddRange(Polynom.polynomdivision(this, newSubPolynom).getNullstellen());
                     }
@@ -409,12 +408,12 @@ public class Polynom {
                 Faktor factor = nullstelleDurchNewton();
                 if (factor != null)
                 {
-                    bool istExtakt = factor.istBruch();
+                    bool istExakt = factor.istBruch();
                     erg.Add(factor);
                     Polynom newSubPolynom = new Polynom();
                     newSubPolynom.koeff[0] = factor.mulReturn(-1);
                     newSubPolynom.koeff[1] = new Faktor(1);
-                    if (istExtakt)
+                    if (istExakt)
                     {
                         erg.AddRange(Polynom.polynomdivision(this, newSubPolynom).getNullstellen());
                     }
