@@ -123,8 +123,8 @@ public class ZinsSolver : Solver {
     	erg.lehrertext.Add(lehrer1);
 
     	//rechnen
-    	float a1 = (preis * nachlass) / 100f;
-    	float a2 = preis-a1;
+    	float rabatt = (preis * nachlass) / 100f;
+    	float neuerPreis = preis-rabatt;
 
 
     	//ProzentPrinter
@@ -138,7 +138,7 @@ public class ZinsSolver : Solver {
     	erg.lehrertext.AddRange(proz.lehrertext);
     	erg.lehrertext.Add(lehrer2);
 
-    	erg.tafeltext.Add(tafel2 + "\n\n" + preis + " - " + a1 + " = " + a2);
+    	erg.tafeltext.Add(tafel2 + "\n\n" + preis + " - " + rabatt + " = " + neuerPreis);
     	
     	return erg;
     }
@@ -162,11 +162,11 @@ public class ZinsSolver : Solver {
 
     	ZinsSolver erg = new ZinsSolver();
 
-    	float ges = (1+prozent/100f);
+    	float zinsfaktor = (1+prozent/100f);
     	
     	erg.lehrertext.Add(lehrer1);
 
-    	erg.tafeltext.Add(tafel1 + "\n\n" + tafel2 + "\n" + wert + " \\cdot (1 + \\frac{" + prozent + "}{100}) = " + wert + " \\cdot " + ges + " = " + wert*ges);
+    	erg.tafeltext.Add(tafel1 + "\n\n" + tafel2 + "\n" + wert + " \\cdot (1 + \\frac{" + prozent + "}{100}) = " + wert + " \\cdot " + zinsfaktor + " = " + wert*zinsfaktor);
 
     	return erg;
     }
@@ -189,8 +189,8 @@ public class ZinsSolver : Solver {
 
     	ZinsSolver erg = new ZinsSolver();
 
-    	float ges = (1+prozent/100f);
-    	erg.tafeltext.Add(tafel1 + "\n\n" + tafel2 + "\n" + wert + " : (1 + \\frac{" + prozent + "}{100}) = " + wert + " : " + ges + " = " + wert/ges);
+    	float zinsfaktor = (1+prozent/100f);
+    	erg.tafeltext.Add(tafel1 + "\n\n" + tafel2 + "\n" + wert + " : (1 + \\frac{" + prozent + "}{100}) = " + wert + " : " + zinsfaktor + " = " + wert/zinsfaktor);
     	erg.lehrertext.Add(lehrer1);
 
     	return erg;
