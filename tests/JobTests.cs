@@ -139,6 +139,7 @@ public class JobTests
     [InlineData("Analy,14," + Vektor123 + "," + Vektor247, "2 + 8 + 21 = 31")]
     [InlineData("Analy,15," + Vektor123 + ",e11,b0,bNext,b1,bNext,b0,bReady", "= (\\matrix{-3|0|1})")]
     [InlineData("Analy,16," + Vektor123 + "," + Vektor247, "\\approx 4.582576")]
+    [InlineData("Analy,16,e11,b1,bKomma,b5,bNext,b0,bNext,b0,bReady,e11,b9,bDurch,b2,bNext,b4,bNext,b0,bReady", "\\approx 5\n")]
     [InlineData("Analy,17," + Vektor123 + ",e11,b2,bNext,b4,bNext,b6,bReady", "P ist ein Vielfaches von Q.")]
     [InlineData("Analy,18," + Vektor123 + "," + Vektor247, "=(\\matrix{1|2|3}) + t \\cdot (\\matrix{1|2|4})")]
     [InlineData("Analy,19," + Vektor123 + ",e1,b1,bNext,b2,bNext,b0,bNext,b0,bNext,b0,bNext,b1,bReady", "liegt auf der Geraden g.")]

@@ -154,7 +154,7 @@ public class MatrixEingabe : MonoBehaviour {
                 } else {
                     int d = (int) double.Parse((eintrag[i].name[1]) + "");
                     Debug.Log(d-1);
-                    f[d-1] = (float) double.Parse(eintragText[i].text);
+                    f[d-1] = (float) new Faktor(eintragText[i].text).toDezimal();
                 }
             }
         }
