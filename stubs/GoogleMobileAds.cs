@@ -1,5 +1,5 @@
 // Stand-in for the Google Mobile Ads plug-in (GoogleMobileAds.Api): no network and no ads.
-// LoadAd marks an interstitial loaded; Show logs that it was shown.
+// LoadAd marks an interstitial loaded; Show and Destroy log that it was shown or released.
 using UnityEngine;
 
 namespace GoogleMobileAds.Api
@@ -29,5 +29,7 @@ namespace GoogleMobileAds.Api
         public bool IsLoaded() { return geladen; }
 
         public void Show() { Debug.Log("Interstitial shown " + adUnitId); }
+
+        public void Destroy() { geladen = false; Debug.Log("Interstitial destroyed " + adUnitId); }
     }
 }

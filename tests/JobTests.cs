@@ -11,6 +11,7 @@ public class JobTests
     const string Ebene = "e1,b0,bNext,b0,bNext,b1,bNext,b1,bNext,b0,bNext,b0,bNext,b0,bNext,b1,bNext,b0,bReady";
     const string Matrix = "e11,b2,bNext,b1,bNext,b1,bNext,b3,bReady";
     const string Uebergang = "e11,b0,bKomma,b9,bNext,b0,bKomma,b2,bNext,b0,bKomma,b1,bNext,b0,bKomma,b8,bReady";
+    const string Halbe = "e11,b1,bDurch,b2,bNext,b1,bDurch,b2,bNext,b1,bDurch,b2,bNext,b1,bDurch,b2,bReady";
     const string Start = "e11,b1,b0,b0,bNext,b2,b0,b0,bReady";
     const string GLSklein = "b2,bx,bPlus,by,bGleich,b5,bSwitch,bx,bMinus,by,bGleich,b1,bReady";
     const string Parabel = "bx2,bMinus,b4,bx,bPlus,b3,bReady";
@@ -77,6 +78,8 @@ public class JobTests
         Assert.Contains("kommiHeadline: Vielen Dank!", angezeigt);
         Assert.Contains("Analytics Hatekommentar Hatekommi=Mehr Aufgaben", log);
         Assert.Contains("appnameText", app.Eingabe("kommiCancel"));
+        Assert.Contains("kommiHeadline: Vielen Dank!", app.Tippe("NichtVorhanden,set2,kommiSchreiben,:Noch mehr,kommiCancel"));
+        Assert.Contains("appnameText", app.Eingabe("kommiCancel"));
     }
 
     [Theory]
@@ -92,6 +95,16 @@ public class JobTests
         var app = App.Starte();
         Assert.Contains(fehler, app.Tippe(zeilen));
         Assert.Contains("appnameText: Mathe HA Löser", app.Eingabe("Cancel"));
+    }
+
+    [Fact]
+    public void Eingabe_FehlerhafterEintragBleibtRotBisZurKorrektur()
+    {
+        var app = App.Starte();
+        Assert.Contains("Überprüfe deine Gerade.", app.Tippe("Analy,20,e1,b0,bNext,b0,bNext,b0,bNext,b1,bNext,b1,bNext,bMinus,bReady"));
+        var gerade = App.Skript<GeradeEingabe>();
+        Assert.Same(gerade.rot, gerade.eintrag[5].image.sprite);
+        Assert.Contains("headline: Gib deinen Vektor ein", app.Tippe("bClear,b0,bReady"));
     }
 
     [Fact]
@@ -117,6 +130,11 @@ public class JobTests
         Assert.Contains("Analytics Werbung1Requested", log);
         Assert.Single(log.Split('\n'), z => z.StartsWith("Interstitial shown YOUR_INTERSTITIAL_AD_UNIT_ID_1"));
         Assert.Contains("Analytics Werbung1gezeigt", log);
+
+        log = App.Log(() => app.Tippe(string.Join(",", Enumerable.Repeat("Back", 36)) + ",Cancel,cancel"));
+        Assert.Contains("Interstitial destroyed YOUR_INTERSTITIAL_AD_UNIT_ID_1", log);
+        Assert.Contains("Analytics Werbung2Requested", log);
+        Assert.Contains("Interstitial destroyed YOUR_INTERSTITIAL_AD_UNIT_ID_2", log);
     }
 
     [Theory]
@@ -125,7 +143,9 @@ public class JobTests
     [InlineData("Analysis,2,b1,bSwitch,b2,bReady,b3,yKoord,b8,bReady", "\\frac{6}{2} = 3")]
     [InlineData("Analysis,3,b1,bSwitch,b2,bReady,b3,yKoord,b8,bReady", "y = 3 \\cdot x + -1")]
     [InlineData("Analysis,4,bx2,bReady,b2,bReady", "\\arctan(m) = 75.96^\\circ")]
+    [InlineData("Analysis,4,b2,bx,bPlus,b1,bReady,b1,bReady", "\\arctan(m) = 63.43^\\circ")]
     [InlineData("Analysis,5,bx2,bReady,b2,bReady", "y = 4 \\cdot x -4")]
+    [InlineData("Analysis,5,b2,bx,bPlus,b1,bReady,b1,bReady", "y = 2 \\cdot x + 1")]
     [InlineData("Analysis,6,bx2,bReady", "f^{\\ \\prime}(x) = 2x")]
     [InlineData("Analysis,7,b1,bx3,bMinus,b3,bx,bReady", "(-1, f(-1)) = (-1, 2)")]
     [InlineData("Analysis,8,bx3,bReady", "Wendepunkt bei\n(0, f(0)) = (0, 0)")]
@@ -144,6 +164,7 @@ public class JobTests
     [InlineData("Analy,18," + Vektor123 + "," + Vektor247, "=(\\matrix{1|2|3}) + t \\cdot (\\matrix{1|2|4})")]
     [InlineData("Analy,19," + Vektor123 + ",e1,b1,bNext,b2,bNext,b0,bNext,b0,bNext,b0,bNext,b1,bReady", "liegt auf der Geraden g.")]
     [InlineData("Analy,20," + Gerade + "," + Vektor123, "\\approx 3.082207")]
+    [InlineData("Analy,20,e1,b0,bNext,b0,bNext,b0,bNext,b0,bNext,b0,bNext,b0,bReady," + Vektor123, "Der Richtungsvektor einer Geraden darf nicht 0 sein")]
     [InlineData("Analy,21," + Gerade + ",e1,b2,bNext,b0,bNext,b0,bNext,b1,bNext,bMinus,b1,bNext,b0,bReady", "= (\\matrix{1|1|0})")]
     [InlineData("Analy,21,e1,b0,bNext,b0,bNext,b0,bNext,b0,bNext,b1,bNext,b0,bReady,e1,b1,bNext,b0,bNext,b0,bNext,b1,bNext,b0,bNext,b0,bReady", "= (\\matrix{0|0|0})")]
     [InlineData("Analy,21,e1,b0,bNext,b0,bNext,b0,bNext,b1,bNext,b0,bNext,b0,bReady,e1,b2,bNext,b0,bNext,b1,bNext,b0,bNext,b0,bNext,b1,bReady", "= (\\matrix{2|0|0})")]
@@ -165,7 +186,9 @@ public class JobTests
     [InlineData("Austauschprozesse,33," + Uebergang, "A^{ 500} = (\\matrix{0.6667&0.6667|0.3333&0.3333})")]
     [InlineData("Austauschprozesse,33,bZeilePlus,bSpaltePlus,e11,b0,bNext,b0,bNext,b0,bNext,b0,bKomma,b5,bNext,b1,bNext,b0,bNext,b0,bKomma,b5,bNext,b0,bNext,b1,bReady", "Also hat A keine Grenzmatrix.")]
     [InlineData("Austauschprozesse,34," + Uebergang, "v = (\\matrix{0.6667|0.3333})")]
+    [InlineData("Austauschprozesse,34," + Halbe, "v = (\\matrix{0.5|0.5})")]
     [InlineData("Austauschprozesse,35," + Uebergang + ",b3,b0,b0,bReady", "= (\\matrix{200|100})")]
+    [InlineData("Austauschprozesse,35," + Halbe + ",b3,b0,b0,bReady", "300 \\cdot (\\matrix{0.5|0.5})")]
     [InlineData("GLSrechnung,36," + GLSklein, "dem Gleichsetzungsverfahren.")]
     [InlineData("GLSrechnung,37," + GLSklein, "dem Einsetzungsverfahren.")]
     [InlineData("GLSrechnung,37," + GLSklein + ",Weiter,Weiter,Weiter,Weiter", "\\Leftrightarrow 3 \\cdot y = 3 \\vert")]
@@ -203,6 +226,7 @@ public class JobTests
     [InlineData("Dezimalrechnung,66,e11,b7,bKomma,b5,bNext,b2,bKomma,b5,bReady", "Das Ergebnis ist\n3")]
     [InlineData("Dezimalrechnung,66,e11,b1,bNext,b4,bReady", "\\matrix{1& : &4 = &0|\\unot{0}}")]
     [InlineData("Dezimalrechnung,66,e11,bMinus,b6,bNext,b4,bReady", "Das Ergebnis ist\n-1,5")]
+    [InlineData("Dezimalrechnung,66,e11,bMinus,b6,bNext,b4,bReady", "Unser Ergebnis ist negativ")]
     [InlineData("Dezimalrechnung,66,e11,b3,bNext,b0,bKomma,b1,b2,bReady", "Das Ergebnis ist\n25")]
     [InlineData("Schriftlichrechnung,73,e11,b1,b7,bNext,b5,bReady", "Das Ergebnis ist\n3 mit Rest 2")]
     [InlineData("Schriftlichrechnung,73,e11,b5,bNext,b1,b7,bReady", "Das Ergebnis ist\n0 mit Rest 5")]

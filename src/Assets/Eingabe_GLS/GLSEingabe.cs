@@ -81,7 +81,10 @@ public class GLSEingabe : MonoBehaviour
         while (keinAbbruch)
         {
             var i = geradeDran;
-            eintrag[i].image.sprite = trans;
+            if (eintrag[i].image.sprite != rot)
+            {
+                eintrag[i].image.sprite = trans;
+            }
 
             yield return new WaitForSeconds(0.4f);
             
@@ -212,6 +215,7 @@ public class GLSEingabe : MonoBehaviour
     // input is correct. Generates an error message otherwise.
     public void Einlesen()
     {
+        eintrag[geradeDran].image.sprite = weiss;
         try
         {
             if(eintragText[geradeDran].text.Length>0)

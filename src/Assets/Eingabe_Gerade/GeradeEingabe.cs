@@ -72,7 +72,10 @@ public class GeradeEingabe : MonoBehaviour
         while (keinAbbruch)
         {
             var i = geradeDran;
-            eintrag[i].image.sprite = trans;
+            if (eintrag[i].image.sprite != rot)
+            {
+                eintrag[i].image.sprite = trans;
+            }
 
             yield return new WaitForSeconds(0.4f);
 
@@ -141,6 +144,7 @@ public class GeradeEingabe : MonoBehaviour
     public void Einlesen()
     {
         fehlerText.text = string.Empty;
+        eintrag[geradeDran].image.sprite = weiss;
         try
         {
             Faktor.tryParse(eintragText[geradeDran].text);

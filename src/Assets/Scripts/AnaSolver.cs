@@ -78,7 +78,7 @@ public class AnaSolver : Solver
         Polynom P = sammel.polys[0];
         Faktor x = sammel.faktoren[0];
         AnaSolver Ausgabetext = new AnaSolver();
-        if (P.grad() < 2)
+        if (P.grad() < 1)
         {
             Ausgabetext.tafeltext.Add(Berechne_Tangentenwinkel + "\n" + "f(x) = " + P.printLatex() + "\n" + an_der_Stelle + " x = " + x.printLatex());
             Ausgabetext.lehrertext.Add(f_hat_den_Grad_ + P.grad() + kein_Winkel_zur_Achse);
@@ -115,7 +115,7 @@ public class AnaSolver : Solver
         Polynom P = sammel.polys[0];
         Faktor x = sammel.faktoren[0];
         AnaSolver Ausgabetext = new AnaSolver();
-        if (P.grad() < 2)
+        if (P.grad() < 1)
         {
             Ausgabetext.tafeltext.Add(Berechne_Tangentengleichung + "\nf(x) = " + P.printLatex() + "\n" + an_der_Stelle + " x = " + x.printLatex());
             Ausgabetext.lehrertext.Add(f_hat_den_Grad_ + P.grad() + _Polynome_von_diesem_Grad_haben_keine_Tangenten);

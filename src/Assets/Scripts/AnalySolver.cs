@@ -104,6 +104,13 @@ public class AnalySolver : Solver
 
         AnalySolver solver = new AnalySolver();
 
+        if (RV == new Vector3(0, 0, 0))
+        {
+            solver.lehrertext.Add(Richtungsvektor_darf_nicht_Null_sein);
+            solver.tafeltext.Add(falsche_Eingabe);
+            return solver;
+        }
+
         //Ausrechnen des Abstands von einem Punkt zu einer Gerade
 
         string tafeltext = Berechne_Abstand_Punkt_Gerade + "\nP\\vec = " + printVektor(P) + ", g: " + printGerade(SV, RV, "r");

@@ -1174,9 +1174,9 @@ public class DezimalSolver : Solver
 		}
 
 		erg.tafeltext.Add(das_ergebnis_ist+"\n"+solution);
-		if (aDez < 0 && bDez < 0) {
+		if (vzAMerker < 0 && vzBMerker < 0) {
 			erg.lehrertext.Add(ergebnis_positiv);
-		} else if (aDez < 0 || bDez < 0) {
+		} else if (vzAMerker < 0 || vzBMerker < 0) {
 			erg.lehrertext.Add(ergebnis_negativ);
 		} else {
 			erg.lehrertext.Add(ergebnis_lesen);

@@ -74,6 +74,8 @@ public class LASolver
 
         LASolver G = LASolver.Grenzmatrix(sammel);
 
+        printDezimal = true;
+
         loe.tafeltext.AddRange(G.tafeltext);
         loe.lehrertext.AddRange(G.lehrertext);
         loe.loesungsmenge = G.loesungsmenge;
@@ -114,6 +116,9 @@ public class LASolver
         loe.lehrertext.Add(Berechne_als_Erstes_die_proz);
 
         LASolver P = StationaereVerteilungProzent(sammel);
+
+        printDezimal = true;
+
         loe.lehrertext.AddRange(P.lehrertext);
         loe.tafeltext.AddRange(P.tafeltext);
 

@@ -128,7 +128,8 @@ public class MatrixEingabe : MonoBehaviour {
     IEnumerator weissTransWechsel() {
         while(keinAbbruch) {
             int i = geradeDran;
-            eintrag[i].image.sprite = trans;
+            if(eintrag[i].image.sprite != rot)
+                eintrag[i].image.sprite = trans;
             yield return new WaitForSeconds(0.4f);
             if(eintrag[i].image.sprite != rot)
                 eintrag[i].image.sprite = weiss;
@@ -138,6 +139,7 @@ public class MatrixEingabe : MonoBehaviour {
 
     //Methode zum Einlesen
     public void EinlesenVektor3() {
+        eintrag[geradeDran].image.sprite = weiss;
         try {
             Faktor.tryParse(eintragText[geradeDran].text);
         } catch(Exception) {
@@ -167,6 +169,7 @@ public class MatrixEingabe : MonoBehaviour {
     }
 
     public void EinlesenVektor() {
+        eintrag[geradeDran].image.sprite = weiss;
         try {
             Faktor.tryParse(eintragText[geradeDran].text);
         } catch(Exception) {
@@ -195,6 +198,7 @@ public class MatrixEingabe : MonoBehaviour {
 
     //gleiche Methode für Matrix und Startverteilung (Spalten*Zeilen viele Buttons werden einzeln eingelesen)
     public void EinlesenMatrix() {
+        eintrag[geradeDran].image.sprite = weiss;
         try {
             Faktor.tryParse(eintragText[geradeDran].text);
         } catch(Exception) {

@@ -238,6 +238,7 @@ public class manStartCan : MonoBehaviour {
 		kommiHeadline.text = rezensionString;
 		kommiCancel.text = abschickenString;
 		freigabeSperre = false;
+		kommiSchickCounter = 0;
 		Bestellung.showBewertung = false;
         SchalteAlleAus();
 		auswahlstufe.gameObject.SetActive(true);

@@ -24,6 +24,7 @@ public class Werbung : MonoBehaviour {
 	private void OnDestroy()
 	{
 		canRequest1 = true;
+		interstitial.Destroy();
 	}
 
 	IEnumerator WerbungTimer()
@@ -118,6 +119,7 @@ public class Werbung : MonoBehaviour {
 	{
 		
 		string adUnitId = "YOUR_INTERSTITIAL_AD_UNIT_ID_2";
+		interstitial.Destroy();
 		// Initialize an InterstitialAd.
 		interstitial = new InterstitialAd(adUnitId);
 
@@ -130,6 +132,7 @@ public class Werbung : MonoBehaviour {
 	void RequestInterstitial3()
 	{
 		string adUnitId = "YOUR_INTERSTITIAL_AD_UNIT_ID_3";
+		interstitial.Destroy();
 		// Initialize an InterstitialAd.
 		interstitial = new InterstitialAd(adUnitId);
 
